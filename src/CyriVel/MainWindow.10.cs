@@ -1,4 +1,3 @@
-using InTheHand.Net.Sockets;
 using Microsoft.Win32;
 using System;
 using System.Data.OleDb;

@@ -36,7 +36,7 @@ namespace CyriVel
         bool flagIsInDowload = false;
         bool insearch = false;
 
-        Telnobex telnobex = new Telnobex();
+        Telnobex telnobex = Telnobex.getInstance();
         TelnobexManager.GuideSira GuideSira;
 
         /// <summary>

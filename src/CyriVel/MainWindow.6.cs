@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Resources;
 using System.Management;
-using InTheHand.Net.Bluetooth;
 
 
 

@@ -8,7 +8,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.Collections;
 using System.IO;
-using InTheHand.Windows.Forms;
 using System.Net.Mail;
 using System.Net;
 using System.Runtime.Serialization.Json;

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
-using InTheHand.Net.Sockets;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;

@@ -11,7 +11,6 @@ using System.Diagnostics;
 using System.Management; // USB
 using Microsoft.Win32;
 using System.ServiceProcess;
-using InTheHand.Net.Sockets;		// Library to connect to Bluetooth device
 
 using System.Net;
 using System.Xml;
@@ -103,7 +102,7 @@ namespace CyriVel
 
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            this.ListV = lstvTags;
+            ListV = lstvTags;
 
             Form Form = Application.OpenForms["Formulaires"];
             if (Form != null)

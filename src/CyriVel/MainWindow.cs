@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using InTheHand.Net;
-using InTheHand.Net.Sockets;
-using InTheHand.Net.Bluetooth;
 using System.Management;
 
 namespace CyriVel

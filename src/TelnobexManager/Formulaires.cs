@@ -1,0 +1,9 @@
+// PLACEHOLDER
+using System.Windows.Forms;
+namespace TelnobexManager
+{
+    public class Formulaires : Form
+    {
+        public void addnewdata() { }
+    }
+}
