@@ -555,6 +555,7 @@ namespace CyriVel
             {
                 var response = request.GetResponse();
                 var responseStream = new StreamReader(response.GetResponseStream());
+                response.Close();
                 updateVersion();
             }
             catch { }
@@ -569,6 +570,7 @@ namespace CyriVel
             {
                 var response = request.GetResponse();
                 var responseStream = new StreamReader(response.GetResponseStream());
+                response.Close();
             }
             catch { }
         }

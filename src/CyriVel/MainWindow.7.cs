@@ -1043,7 +1043,9 @@ namespace CyriVel
                 MessageBox.Show(this, msgRegFail, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                  return;
             }
-            if (sr.ReadToEnd() == "1")
+            string reply = sr.ReadToEnd();
+            sr.Close();
+            if (reply == "1")
             {
                 MessageBox.Show(this, msgRegOK, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 LoadCustomerTable();
@@ -1114,6 +1116,7 @@ namespace CyriVel
                      staffs = con.ReadObject(response.GetResponseStream()) as List<Staff>;
                      dataGridView2.DataSource = InsertDataTable(staffs);
                  }
+                 response.Close();
              }
              catch
              {

@@ -1017,7 +1017,7 @@ namespace CyriVel
 
                 MessageBox.Show(this, msgNewVerReader + "\n" + msgChanges, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Menu_item = 6;
-                Menu_Format();
+                Invoke((MethodInvoker)Menu_Format);
                 flagnewver1time = true;
             }
         }
