@@ -137,19 +137,19 @@ public static class App
         return Ui(() => control is ToolStripItem ? ((ToolStripItem)control).Text : ((Control)control).Text);
     }
 
-    /// <summary>Clicks a button or menu item; what it opens modally is answered by the watcher.</summary>
+    /// <summary>
+    /// Clicks an enabled button, switch or menu item, whichever panel is shown; what it opens
+    /// modally is answered by the watcher.
+    /// </summary>
     public static void Click(string name)
     {
         object control = Get<object>(name);
+        Assert.True(Ui(() => control is ToolStripItem ? ((ToolStripItem)control).Enabled : ((Control)control).Enabled), name + " is disabled");
         Post(() =>
         {
             if (control is ToolStripItem)
             {
                 ((ToolStripItem)control).PerformClick();
-            }
-            else if (control is Button)
-            {
-                ((Button)control).PerformClick();
             }
             else
             {
