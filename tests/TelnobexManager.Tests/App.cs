@@ -36,8 +36,7 @@ public static class App
             if (server == null)
             {
                 string data = Path.Combine(Path.GetTempPath(), "telnobex-vendor-" + Process.GetCurrentProcess().Id);
-                server = new StandIn("stubs/server/vendor_server.py", "--port " + new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port + " --data " + data);
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Dispose();
+                server = new StandIn("stubs/server/vendor_server.py", "--port " + new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port + " --data " + data, true);
                 server.WaitForLog("");
             }
             return server;

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,5 +116,25 @@ public class FrameTests : IDisposable
 
         forms.Invoke((MethodInvoker)(() => forms.Close()));
         App.WaitFor(() => !CyriVel.MainWindow.formopen, 15, "formopen to clear");
+    }
+
+    [Fact]
+    public void ManualsOfEachLanguageAreBesideTheProgramWithTheirKeywords()
+    {
+        foreach (string[] language in new[] { new[] { "englishToolStripMenuItem", "en" }, new[] { "francaisToolStripMenuItem", "fr" }, new[] { "spanishToolStripMenuItem", "es" } })
+        {
+            App.Click(language[0]);
+            string guide = Path.Combine(App.WorkDir, App.Get<string>("Userguide"));
+            Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(guide), 0, 4));
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.ChangeExtension(guide, ".pdf")));
+
+            string index = File.ReadAllText(Path.Combine(App.Root, "src", "Manuals", language[1], "index.hhk"), Encoding.GetEncoding(1252));
+            for (int topic = 1; topic <= 12; topic++)
+            {
+                string keyword = App.Get<string>("topic" + topic);
+                Assert.True(keyword == "" || index.Contains("\"" + keyword + "\""), language[1] + " topic" + topic + " " + keyword);
+            }
+            Assert.Contains("\"Reset to default settings\"", index);
+        }
     }
 }

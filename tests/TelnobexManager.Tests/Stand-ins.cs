@@ -10,9 +10,11 @@ public class StandIn : IDisposable
     readonly Process process;
     readonly List<string> log = new List<string>();
 
-    public StandIn(string script, string arguments)
+    /// <summary>Starts a stand-in; one that serves the whole run stops when the tests' input closes.</summary>
+    public StandIn(string script, string arguments, bool wholeRun = false)
     {
-        ProcessStartInfo info = new ProcessStartInfo("python3", "-u \"" + Path.Combine(App.Root, script) + "\" " + arguments)
+        string command = "python3 -u '" + Path.Combine(App.Root, script) + "' " + arguments;
+        ProcessStartInfo info = new ProcessStartInfo("sh", "-c \"" + (wholeRun ? command + " & read x; kill $!" : "exec " + command) + "\"")
         {
             UseShellExecute = false,
             RedirectStandardInput = true,
