@@ -89,9 +89,16 @@ public static class App
     /// <summary>Closes the program as its user would (the settings are saved on closing).</summary>
     public static void Stop()
     {
-        Window.BeginInvoke((MethodInvoker)(() => Window.Close()));
-        ui.Join(20000);
+        // A close while a message box of the program is up is lost, as a click on the window's
+        // close box would be: close again, as its user would.
+        bool closed = false;
+        for (int i = 0; i < 4 && !closed; i++)
+        {
+            Window.BeginInvoke((MethodInvoker)(() => Window.Close()));
+            closed = ui.Join(5000);
+        }
         Window = null;
+        Assert.True(closed, "the program did not close; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
     }
 
     public static void Ui(Action action)
@@ -137,13 +144,13 @@ public static class App
     }
 
     /// <summary>
-    /// Clicks an enabled button, switch or menu item, whichever panel is shown; what it opens
-    /// modally is answered by the watcher.
+    /// Clicks a button, switch or menu item once it is enabled, whichever panel is shown; what
+    /// it opens modally is answered by the watcher.
     /// </summary>
     public static void Click(string name)
     {
         object control = Get<object>(name);
-        Assert.True(Ui(() => control is ToolStripItem ? ((ToolStripItem)control).Enabled : ((Control)control).Enabled), name + " is disabled");
+        WaitFor(() => Ui(() => control is ToolStripItem ? ((ToolStripItem)control).Enabled : ((Control)control).Enabled), 15, name + " to be enabled");
         Post(() =>
         {
             if (control is ToolStripItem)
