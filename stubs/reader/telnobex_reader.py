@@ -8,7 +8,7 @@ from its own state: name and serial, firmware version, battery, charger, clock, 
 tags, tag counter, settings, variables, Animal IDs and a bootloader for firmware upgrades.
 
     telnobex_reader.py [--dir DIR] [--port COM5] [--version 06105] [--date 20240301]
-                       [--name TELNOBEX] [--serial TB6-00012345]
+                       [--name TELNOBEX] [--serial TB6-00012345] [--clock 202103040506]
 
 Control lines on standard input:
     tag <type> <id>   the reader reads a tag: stored, counted, and sent live (frame 0x33)
@@ -69,6 +69,8 @@ class Reader:
         self.battery = 785
         self.charger = "0"
         self.clock_offset = datetime.timedelta(0)
+        if args.clock:
+            self.clock_offset = datetime.datetime.strptime(args.clock, "%Y%m%d%H%M") - datetime.datetime.now()
         self.settings = dict(DEFAULTS)
         self.link = False
         self.counter = 37
@@ -432,6 +434,7 @@ def main():
     parser.add_argument("--date", default="20240301", help="firmware date YYYYMMDD")
     parser.add_argument("--name", default="TELNOBEX", help="model part of the name (10 chars)")
     parser.add_argument("--serial", default="TB6-00012345", help="serial number (12 chars)")
+    parser.add_argument("--clock", help="the reader's clock at start, YYYYMMDDHHMM (default: the PC's)")
     args = parser.parse_args()
     if not re.fullmatch(r"\d{5}", args.version) or not re.fullmatch(r"\d{8}", args.date):
         parser.error("--version needs 5 digits, --date 8 digits")
