@@ -308,6 +308,7 @@ namespace CyriVel
             if (SendCommand(Command))  
             {
                 flagIsInDowload = true;
+                b_DownLoad_GuideNumber = true;
                 this.lstvTags.Items.Clear();
                 flagCounter = false;
                 flagWaitingAnImportantResponse = true;
