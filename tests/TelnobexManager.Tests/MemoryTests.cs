@@ -85,7 +85,9 @@ public class MemoryTests : IDisposable
         App.Click(button);
         App.AnswerFileDialog("saveFileDialog", file);
         App.WaitFor(() => File.Exists(file) && File.ReadAllText(file).Length > 0, 10, file);
-        return File.ReadAllText(file).Split(new[] { "\r\n" }, StringSplitOptions.None);
+        string text = File.ReadAllText(file);
+        File.Delete(file);
+        return text.Split(new[] { "\r\n" }, StringSplitOptions.None);
     }
 
     /// <summary>The reader's clock now and a minute ago, in a format: a tag read now shows one of them.</summary>
