@@ -75,8 +75,8 @@ public static class App
         ui.SetApartmentState(ApartmentState.STA);
         ui.IsBackground = true;
         ui.Start();
-        WaitFor(() => Application.OpenForms.OfType<MainWindow>().Any(f => f.Visible), 30);
-        Window = Application.OpenForms.OfType<MainWindow>().First();
+        // The window of the program closed before may still be listed for a moment.
+        WaitFor(() => (Window = Application.OpenForms.OfType<MainWindow>().LastOrDefault(f => f.Visible && f.IsHandleCreated)) != null, 30);
         WaitFor(() => Get<bool>("Port_ok"), 30);
         if (watcher == null)
         {
