@@ -2,7 +2,10 @@
 // never raises DataReceived and cannot open a pseudo-terminal. Like Mono's, it opens PortName as a
 // path, so "COM3" is the file COM3 in the working folder (usually a link to a pseudo-terminal).
 // A reader thread moves what arrives into the receive buffer; an event thread raises DataReceived
-// for it, so a handler may block in ReadLine while more bytes come in. Only what the program calls.
+// for it, so a handler may block in ReadLine while more bytes come in. Mono's Windows Forms can't be
+// drawn from two threads at once, and the program's handlers update its controls, so the event is
+// raised on the thread that created the last port on a window's thread (the designer's port), as
+// one handler at a time. Only what the program calls.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -30,6 +33,8 @@ namespace System.IO.Ports
         // Reads of the reader thread wait at most this long, so Close never waits longer for it.
         private const int PollInterval = 100;
 
+        private static SynchronizationContext windowThread;
+
         private readonly Encoding encoding = Encoding.ASCII;
         private readonly List<byte> received = new List<byte>();
         private readonly object receiveLock = new object();
@@ -46,6 +51,10 @@ namespace System.IO.Ports
 
         public SerialPort()
         {
+            if (SynchronizationContext.Current != null)
+            {
+                windowThread = SynchronizationContext.Current;
+            }
             BaudRate = 9600;
             ReadTimeout = InfiniteTimeout;
             WriteTimeout = InfiniteTimeout;
@@ -376,7 +385,22 @@ namespace System.IO.Ports
                 SerialDataReceivedEventHandler handler = DataReceived;
                 if (waiting > 0 && handler != null)
                 {
-                    handler(this, new SerialDataReceivedEventArgs());
+                    SynchronizationContext context = windowThread;
+                    try
+                    {
+                        if (context == null)
+                        {
+                            handler(this, new SerialDataReceivedEventArgs());
+                        }
+                        else
+                        {
+                            context.Send(delegate { handler(this, new SerialDataReceivedEventArgs()); }, null);
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window's thread has ended.
+                    }
                 }
             }
         }

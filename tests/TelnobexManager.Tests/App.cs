@@ -25,6 +25,8 @@ public static class App
     public static readonly List<string> Messages = new List<string>();
     public static DialogResult Answer = DialogResult.Yes;
     static Thread ui;
+    static readonly AutoResetEvent startProgram = new AutoResetEvent(false);
+    static readonly ManualResetEvent programEnded = new ManualResetEvent(true);
     static Thread watcher;
     static StandIn server;
 
@@ -71,10 +73,17 @@ public static class App
             Messages.Clear();
         }
         Answer = DialogResult.Yes;
-        ui = new Thread(() => typeof(MainWindow).Assembly.EntryPoint.Invoke(null, null));
-        ui.SetApartmentState(ApartmentState.STA);
-        ui.IsBackground = true;
-        ui.Start();
+        if (ui == null)
+        {
+            // One thread runs the program each time: Mono's Windows Forms marshals to the first
+            // thread that showed a window.
+            ui = new Thread(RunProgram);
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+        }
+        programEnded.Reset();
+        startProgram.Set();
         // The window of the program closed before may still be listed for a moment.
         WaitFor(() => (Window = Application.OpenForms.OfType<MainWindow>().LastOrDefault(f => f.Visible && f.IsHandleCreated)) != null, 30);
         WaitFor(() => Get<bool>("Port_ok"), 30);
@@ -95,10 +104,20 @@ public static class App
         for (int i = 0; i < 4 && !closed; i++)
         {
             Window.BeginInvoke((MethodInvoker)(() => Window.Close()));
-            closed = ui.Join(5000);
+            closed = programEnded.WaitOne(5000);
         }
         Window = null;
         Assert.True(closed, "the program did not close; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
+    }
+
+    static void RunProgram()
+    {
+        while (true)
+        {
+            startProgram.WaitOne();
+            typeof(MainWindow).Assembly.EntryPoint.Invoke(null, null);
+            programEnded.Set();
+        }
     }
 
     public static void Ui(Action action)
