@@ -59,6 +59,8 @@ public class V8Tests : IDisposable
     {
         App.WaitFor(() => App.Ui(() => App.Get<ToolStripButton>("toolStripButton7").Visible), 10, "the Variables button");
         App.Click("toolStripButton7");
+        // The program reads a V8 reader's variables when it connects.
+        App.WaitFor(() => Rows("dgvVariables").Length == 2, 10, "the variables read on connecting");
         App.Click("btnClearVartable");
         Assert.Empty(Rows("dgvVariables"));
         App.Click("btnVariablesRead");
