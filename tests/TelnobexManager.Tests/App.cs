@@ -236,6 +236,7 @@ public static class App
     static void AnswerDialogs()
     {
         FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+        Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
         while (true)
         {
             Thread.Sleep(100);
@@ -245,12 +246,22 @@ public static class App
                 {
                     if (form.GetType().Name == "MessageBoxForm" && form.Visible)
                     {
-                        lock (Messages)
+                        // An answer given before the box runs its loop is lost: answer again.
+                        DateTime last;
+                        if (!answered.TryGetValue(form, out last))
                         {
-                            Messages.Add((string)text.GetValue(form));
+                            lock (Messages)
+                            {
+                                Messages.Add((string)text.GetValue(form));
+                            }
                         }
+                        else if (DateTime.Now - last < TimeSpan.FromSeconds(1))
+                        {
+                            continue;
+                        }
+                        answered[form] = DateTime.Now;
                         DialogResult answer = Answer;
-                        form.Invoke((MethodInvoker)(() => form.DialogResult = answer));
+                        form.BeginInvoke((MethodInvoker)(() => form.DialogResult = answer));
                     }
                 }
             }

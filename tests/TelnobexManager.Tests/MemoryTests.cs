@@ -23,8 +23,13 @@ public class MemoryTests : IDisposable
     {
         reader = StandIn.Reader(version);
         App.Start();
+        // These readers are older than the vendor's latest firmware: the notice comes once the
+        // versions are read, and is let go before the tags.
+        App.WaitFor(() => App.Get<int>("Lastver6") > 0, 30, "the vendor's versions");
         ConnectionTests.Connect();
         App.WaitFor(() => App.Text("lblReaderNbTags").Length == 5, 10, "the tag count");
+        App.WaitForMessage("new firmware version");
+        App.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), 10, "the notice to close");
         App.Click("toolStripButton3");
     }
 
