@@ -1,8 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -235,29 +235,44 @@ public class MemoryTests : IDisposable
     }
 
     /// <summary>
-    /// The wedge types Tag_ID (with CR/LF appended) through SendKeys when no window of the program
-    /// is active. Under Mono's X11 driver SendKeys only reaches the program's own active window and
-    /// drops the keys when there is none, so what it would type is checked here, not a window.
+    /// The wedge types each live tag into the window that has the keyboard (another program's:
+    /// a terminal that saves what it gets), with Return for CR and Ctrl+Return for LF, but not
+    /// while downloading; its switches are kept for the next start.
     /// </summary>
     [Fact]
-    public void KeyboardWedgeAddsCrAndLfToTheLiveTagAndIsKept()
+    public void KeyboardWedgeTypesTheLiveTagIntoAnotherWindowWithCrAndLfAndIsKept()
     {
         Start();
-        reader.Send("tag F 982000123456789");
-        App.WaitFor(() => Rows().Length == 1, 10, "the live tag");
-        Assert.Equal("982000123456789", App.Get<string>("Tag_ID"));
+        string typed = TempFile(".txt");
+        Process terminal = FocusedTerminal(typed);
+        try
+        {
+            reader.Send("tag F 982000123456789");
+            App.WaitFor(() => Rows().Length == 1, 10, "the live tag");
 
-        App.Click("toolStripButton4");
-        App.Click("Switch_virtualkey_off");
-        App.Click("Switch_cr_off");
-        App.Click("Switch_lf_off");
-        reader.Send("tag F 982000123456790");
-        App.WaitFor(() => Rows().Length == 2, 10, "the live tag");
-        Assert.Equal("982000123456790\r\n", App.Get<string>("Tag_ID"));
+            App.Click("toolStripButton4");
+            App.Click("Switch_virtualkey_off");
+            App.Click("Switch_cr_off");
+            reader.Send("tag F 982000123456790");
+            string expected = "982000123456790\r";
+            App.WaitFor(() => File.ReadAllText(typed) == expected, 10, "the typed tag");
 
-        App.Click("btnDownload");
-        App.WaitFor(() => Rows().Length == 6 && App.Ui(() => App.Get<ProgressBar>("progressbDownload").Value) == 0, 10, "the download");
-        Assert.Equal("982000123456790", App.Get<string>("Tag_ID"));
+            App.Click("Switch_lf_off");
+            reader.Send("tag F 982000123456791");
+            expected += "982000123456791\r" + CtrlReturn;
+            App.WaitFor(() => File.ReadAllText(typed) == expected, 10, "the tag typed with CR and LF");
+
+            App.Click("btnDownload");
+            App.WaitFor(() => Rows().Length == 7 && App.Ui(() => App.Get<ProgressBar>("progressbDownload").Value) == 0, 10, "the download");
+            reader.Send("tag F 982000123456792");
+            expected += "982000123456792\r" + CtrlReturn;
+            App.WaitFor(() => File.ReadAllText(typed) == expected, 10, "only the live tag typed");
+        }
+        finally
+        {
+            terminal.Kill();
+            File.Delete(typed);
+        }
 
         App.Click("Switch_lf_on");
         App.Start(false);
@@ -280,7 +295,7 @@ public class MemoryTests : IDisposable
         Assert.Equal(new[] { "982000123456790", "982000123456789", "000000000000009", "000000000000009" }, Rows().Select(r => r[1]));
         Assert.Equal("00004", App.Text("lblListNbTags"));
         reader.Send("tag F 982000123456790");
-        App.WaitFor(() => Rows().Last()[1] == "982000123456790", 10, "the live tag");
+        App.WaitFor(() => Rows().Length == 4 && Rows().Last()[1] == "982000123456790", 10, "the live tag and the duplicate removed");
         Assert.Equal(new[] { "982000123456789", "000000000000009", "000000000000009", "982000123456790" }, Rows().Select(r => r[1]));
 
         Select(0, 3);
@@ -291,7 +306,10 @@ public class MemoryTests : IDisposable
 
         Select(1);
         FocusAsTheWindowManagerWould(App.Window);
-        ClickWithTheMouse("selectAllToolStripMenuItem");
+        // Posted, not App.Click: the DoEvents of App.Click would take the keys the item types
+        // past the list's key handling, which runs in the program's own message loop.
+        ToolStripItem selectAll = App.Get<ToolStripItem>("selectAllToolStripMenuItem");
+        App.Post(() => selectAll.PerformClick());
         App.WaitFor(() => App.Ui(() => List.SelectedItems.Count) == 4, 10, "every row selected");
 
         Select(0, 2);
@@ -341,28 +359,32 @@ public class MemoryTests : IDisposable
         App.WaitFor(() => App.Ui(() => Form.ActiveForm) == form, 10, "the window to be active");
     }
 
+    /// <summary>What the terminal of FocusedTerminal saves for Ctrl+Return.</summary>
+    const string CtrlReturn = "\u001b[27;5;13~";
+
     /// <summary>
-    /// Right-clicks the tag list (which focuses it and opens its context menu) and clicks an item
-    /// with the mouse: unlike PerformClick, this closes the menu and releases its keyboard capture
-    /// before the item's handler runs.
+    /// Starts a terminal (xterm) that saves the bytes typed into it in a file, and gives it the X
+    /// input focus, as a window manager does for the window the user clicks. It tells Ctrl+Return
+    /// from Return (modifyOtherKeys).
     /// </summary>
-    static void ClickWithTheMouse(string name)
+    static Process FocusedTerminal(string file)
     {
-        App.Ui(() =>
+        string id = file + ".window";
+        Process terminal = Process.Start(new ProcessStartInfo("xterm", "-xrm \"XTerm*modifyOtherKeys: 1\" -e sh -c \"stty raw -echo; : > '" + file + "'; echo $WINDOWID > '" + id + "'; exec cat >> '" + file + "'\"") { UseShellExecute = false });
+        App.WaitFor(() => File.ReadAllText(id).EndsWith("\n"), 15, "the terminal");
+        IntPtr window = (IntPtr)long.Parse(File.ReadAllText(id));
+        File.Delete(id);
+        IntPtr display = XOpenDisplay(null);
+        App.WaitFor(() =>
         {
-            List.Focus();
-            App.Get<ContextMenuStrip>("contextMenuStrip1").Show(List, new Point(20, 30));
-        });
-        App.Ui(() =>
-        {
-            ToolStripItem item = App.Get<ToolStripItem>(name);
-            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 10, item.Bounds.Y + 5, 0);
-            foreach (string handler in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
-            {
-                typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Owner, new object[] { at });
-            }
-        });
-        App.Flush();
+            XSetInputFocus(display, window, 2, IntPtr.Zero);
+            IntPtr focus;
+            int revert;
+            XGetInputFocus(display, out focus, out revert);
+            return focus == window;
+        }, 10, "the terminal to have the focus");
+        XCloseDisplay(display);
+        return terminal;
     }
 
     [DllImport("libX11.so.6")]
@@ -370,6 +392,9 @@ public class MemoryTests : IDisposable
 
     [DllImport("libX11.so.6")]
     static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+    [DllImport("libX11.so.6")]
+    static extern int XGetInputFocus(IntPtr display, out IntPtr focus, out int revertTo);
 
     [DllImport("libX11.so.6")]
     static extern int XSync(IntPtr display, bool discard);
