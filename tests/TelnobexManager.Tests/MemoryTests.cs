@@ -170,7 +170,7 @@ public class MemoryTests : IDisposable
     {
         Start();
         reader.Send("tag F 982000123456799");
-        App.WaitFor(() => Rows().Length == 1, 10, "the live tag");
+        App.WaitFor(() => Rows().Length == 1 && App.Text("lblReaderNbTags") == "00005", 10, "the live tag and the reader's count");
         App.Click("modsiraToolStripMenuItem");
         WatchGuideNumberDialog();
         App.Click("btnDownload");
@@ -262,6 +262,7 @@ public class MemoryTests : IDisposable
             expected += "982000123456791\r" + CtrlReturn;
             App.WaitFor(() => File.ReadAllText(typed) == expected, 10, "the tag typed with CR and LF");
 
+            App.WaitFor(() => App.Text("lblReaderNbTags") == "00007", 10, "the reader's count");
             App.Click("btnDownload");
             App.WaitFor(() => Rows().Length == 7 && App.Ui(() => App.Get<ProgressBar>("progressbDownload").Value) == 0, 10, "the download");
             reader.Send("tag F 982000123456792");
