@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CyriVel;
@@ -176,35 +178,20 @@ namespace TelnobexManager
                 {
                     tw.Write(this.CsvField(header, sep) + "\r\n");
                 }
-                StringBuilder line = new StringBuilder();
-                for (int j = 0; j < this.dataGridView_Form.Columns.Count; j++)
-                {
-                    if (j > 0)
-                    {
-                        line.Append(sep);
-                    }
-                    line.Append(this.CsvField(this.dataGridView_Form.Columns[j].HeaderText, sep));
-                }
-                tw.Write(line + "\r\n");
+                tw.Write(this.CsvLine(this.dataGridView_Form.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText), sep));
                 foreach (DataGridViewRow row in this.dataGridView_Form.Rows)
                 {
-                    if (row.IsNewRow)
+                    if (!row.IsNewRow)
                     {
-                        continue;
+                        tw.Write(this.CsvLine(row.Cells.Cast<DataGridViewCell>().Select(c => c.Value == null ? "" : c.Value.ToString()), sep));
                     }
-                    line.Length = 0;
-                    for (int j = 0; j < row.Cells.Count; j++)
-                    {
-                        if (j > 0)
-                        {
-                            line.Append(sep);
-                        }
-                        object value = row.Cells[j].Value;
-                        line.Append(this.CsvField(value == null ? "" : value.ToString(), sep));
-                    }
-                    tw.Write(line + "\r\n");
                 }
             }
+        }
+
+        private string CsvLine(IEnumerable<string> fields, string sep)
+        {
+            return string.Join(sep, fields.Select(f => this.CsvField(f, sep))) + "\r\n";
         }
 
         private string CsvField(string text, string sep)
