@@ -141,19 +141,9 @@ public static class App
         return Ui(() => (T)Member(name).GetValue(Window));
     }
 
-    public static void Set(string name, object value)
-    {
-        Ui(() => Member(name).SetValue(Window, value));
-    }
-
     static FieldInfo Member(string name)
     {
         return typeof(MainWindow).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-    }
-
-    public static T Control<T>(string name)
-    {
-        return Get<T>(name);
     }
 
     public static string Text(string name)
