@@ -636,7 +636,8 @@ namespace CyriVel
             p.Start();
             while (!p.StandardOutput.EndOfStream)
             {
-                textBox3.Text += p.StandardOutput.ReadLine() + "\r\n";
+                string line = p.StandardOutput.ReadLine();
+                Invoke((MethodInvoker)(() => textBox3.Text += line + "\r\n"));
             }
             p.WaitForExit();
             p.Close();
@@ -645,7 +646,8 @@ namespace CyriVel
             p.Start();
             while (!p.StandardOutput.EndOfStream)
             {
-                textBox3.Text += p.StandardOutput.ReadLine() + "\r\n";
+                string line = p.StandardOutput.ReadLine();
+                Invoke((MethodInvoker)(() => textBox3.Text += line + "\r\n"));
             }
             p.WaitForExit();
             p.Close();
@@ -670,7 +672,8 @@ namespace CyriVel
             p.Start();
             while (!p.StandardOutput.EndOfStream)
             {
-                textBox3.Text += p.StandardOutput.ReadLine() + "\r\n";
+                string line = p.StandardOutput.ReadLine();
+                Invoke((MethodInvoker)(() => textBox3.Text += line + "\r\n"));
             }
             p.WaitForExit();
             p.Close();
@@ -679,7 +682,8 @@ namespace CyriVel
             p.Start();
             while (!p.StandardOutput.EndOfStream)
             {
-                textBox3.Text += p.StandardOutput.ReadLine() + "\r\n";
+                string line = p.StandardOutput.ReadLine();
+                Invoke((MethodInvoker)(() => textBox3.Text += line + "\r\n"));
             }
             p.WaitForExit();
             p.Close();

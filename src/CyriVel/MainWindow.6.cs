@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Resources;
 using System.Management;
+using InTheHand.Net.Bluetooth;
 
 
 

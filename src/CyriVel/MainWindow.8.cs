@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
 using System.Collections.Generic;
 using System.Windows.Forms;

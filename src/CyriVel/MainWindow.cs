@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+using InTheHand.Net;
+using InTheHand.Net.Bluetooth;
 using System.Management;
 
 namespace CyriVel

@@ -1,7 +1,8 @@
 // Stand-in for System.Management (WMI), compiled only when not building on Windows: Mono's throws
 // NotImplementedException. It answers "SELECT * FROM <class>" on this machine's root\cimv2.
 // Win32_PnPEntity lists the serial ports that exist here: each COM<n> entry of the working folder,
-// captioned "<description> (COM<n>)" after what the entry points at; other classes give no objects.
+// captioned "<description> (COM<n>)" after the devices its chain of links names (rfcomm0 for a
+// Bluetooth link, ttyUSB0 for a USB adapter); other classes give no objects.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -135,21 +136,22 @@ namespace System.Management
                     continue;
                 }
                 // A link to nothing is a device that is no longer there.
-                string device = Resolve(entry);
-                if (device == null)
+                if (Resolve(entry) == null)
                 {
                     continue;
                 }
 
-                device = System.IO.Path.GetFileName(device);
                 string description = "Communications Port";
-                if (device.StartsWith("ttyUSB") || device.StartsWith("ttyACM"))
+                foreach (string device in Targets(entry))
                 {
-                    description = "USB Serial Device";
-                }
-                else if (device.StartsWith("rfcomm"))
-                {
-                    description = "Standard Serial over Bluetooth link";
+                    if (device.StartsWith("ttyUSB") || device.StartsWith("ttyACM"))
+                    {
+                        description = "USB Serial Device";
+                    }
+                    else if (device.StartsWith("rfcomm"))
+                    {
+                        description = "Standard Serial over Bluetooth link";
+                    }
                 }
 
                 Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -170,8 +172,25 @@ namespace System.Management
             return Encoding.UTF8.GetString(resolved, 0, Array.IndexOf(resolved, (byte)0));
         }
 
+        // The names of what each link of a chain points at, the final target last.
+        private static List<string> Targets(string path)
+        {
+            List<string> names = new List<string>();
+            byte[] target = new byte[4096];
+            long length;
+            while (names.Count < 40 && (length = (long)readlink(path, target, (IntPtr)target.Length)) > 0)
+            {
+                path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), Encoding.UTF8.GetString(target, 0, (int)length));
+                names.Add(System.IO.Path.GetFileName(path));
+            }
+            return names;
+        }
+
         [DllImport("libc", SetLastError = true)]
         private static extern IntPtr realpath(string path, byte[] resolved);
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern IntPtr readlink(string path, byte[] target, IntPtr size);
     }
 
     public class ManagementObjectCollection : IEnumerable

@@ -3,12 +3,19 @@
 
 It opens a pseudo-terminal, puts its slave side in raw mode, links it as COM<n> in a folder
 (Telnobex Manager opens "COM5" as the file COM5 in its working folder) and answers the
-reader protocol the program speaks (JOBS.md section 3, as the code in src/CyriVel uses it)
+reader protocol the program speaks (as GestionSerie, src/CyriVel/MainWindow.6.cs, reads it)
 from its own state: name and serial, firmware version, battery, charger, clock, stored
 tags, tag counter, settings, variables, Animal IDs and a bootloader for firmware upgrades.
 
     telnobex_reader.py [--dir DIR] [--port COM5] [--version 06105] [--date 20240301]
                        [--name TELNOBEX] [--serial TB6-00012345] [--clock 202103040506]
+                       [--bluetooth]
+
+With --bluetooth the reader is reached through its Bluetooth module: COM<n> links to
+rfcomm<n> (in the same folder), which links to the pseudo-terminal, so the WMI stand-in
+captions the port as a Bluetooth link. The module takes "+++" (command mode), then
+"ATSP,<new>,<old>" (sets its PIN to <new> when <old> is the PIN it holds, "default" at first)
+and "ATMD" (back to the reader); lines in command mode go to the module, not to the reader.
 
 Control lines on standard input:
     tag <type> <id>   the reader reads a tag: stored, counted, and sent live (frame 0x33)
@@ -63,6 +70,9 @@ class Reader:
     def __init__(self, args, fd, slave_fd):
         self.fd = fd
         self.slave_fd = slave_fd
+        self.bluetooth = args.bluetooth
+        self.module = False     # the Bluetooth module's command mode
+        self.pin = "default"
         self.set_version(args.version, args.date)
         self.model = args.name[:10].ljust(10)
         self.serial = args.serial[:12].ljust(12)
@@ -322,6 +332,9 @@ class Reader:
 
     def command(self, line):
         log("command:", repr(line))
+        if self.bluetooth and (self.module or line == "+++"):
+            self.module_command(line)
+            return
         try:
             service = int(line[1:3], 16)
             if line[:1] != "." or len(line) < 3:
@@ -405,6 +418,21 @@ class Reader:
         else:
             log("ignored", repr(line))
 
+    def module_command(self, line):
+        words = line.split(",")
+        if line == "+++":
+            self.module = True
+        elif line == "ATMD":
+            self.module = False
+        elif len(words) == 3 and words[0] == "ATSP":
+            if words[2] == self.pin:
+                self.pin = words[1]
+            else:
+                log("module: wrong PIN", repr(words[2]))
+        else:
+            log("module: ignored", repr(line))
+        log("module: command mode %s, PIN %s" % ("on" if self.module else "off", self.pin))
+
     # ---- control input
 
     def control(self, line):
@@ -435,6 +463,7 @@ def main():
     parser.add_argument("--name", default="TELNOBEX", help="model part of the name (10 chars)")
     parser.add_argument("--serial", default="TB6-00012345", help="serial number (12 chars)")
     parser.add_argument("--clock", help="the reader's clock at start, YYYYMMDDHHMM (default: the PC's)")
+    parser.add_argument("--bluetooth", action="store_true", help="reached through a Bluetooth link (rfcomm<n>)")
     args = parser.parse_args()
     if not re.fullmatch(r"\d{5}", args.version) or not re.fullmatch(r"\d{8}", args.date):
         parser.error("--version needs 5 digits, --date 8 digits")
@@ -443,9 +472,16 @@ def main():
     tty.setraw(slave)
     slave_name = os.ttyname(slave)
     link = os.path.join(args.dir, args.port)
-    if os.path.lexists(link):
-        os.unlink(link)
-    os.symlink(slave_name, link)
+    target = slave_name
+    if args.bluetooth:
+        target = "rfcomm" + args.port[3:]
+        links = [(os.path.join(args.dir, target), slave_name), (link, target)]
+    else:
+        links = [(link, slave_name)]
+    for path, points_to in links:
+        if os.path.lexists(path):
+            os.unlink(path)
+        os.symlink(points_to, path)
 
     def stop(*_):
         sys.exit(0)
@@ -453,7 +489,8 @@ def main():
     signal.signal(signal.SIGHUP, stop)
 
     reader = Reader(args, master, slave)
-    log("%s -> %s, firmware %s, %d tags" % (link, slave_name, args.version, len(reader.tags)))
+    chain = [link, target] + ([slave_name] if args.bluetooth else [])
+    log("%s, firmware %s, %d tags" % (" -> ".join(chain), args.version, len(reader.tags)))
     stdin = sys.stdin.fileno()
     inputs = [master, stdin]
     pending = b""
@@ -473,8 +510,9 @@ def main():
     except KeyboardInterrupt:
         pass
     finally:
-        if os.path.islink(link) and os.readlink(link) == slave_name:
-            os.unlink(link)
+        for path, points_to in links:
+            if os.path.islink(path) and os.readlink(path) == points_to:
+                os.unlink(path)
 
 
 if __name__ == "__main__":

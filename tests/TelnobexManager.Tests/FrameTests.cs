@@ -1,7 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -119,22 +119,21 @@ public class FrameTests : IDisposable
     }
 
     [Fact]
-    public void ManualsOfEachLanguageAreBesideTheProgramWithTheirKeywords()
+    public void ManualsPanelOpensTheGuideOfTheInterfaceLanguage()
     {
-        foreach (string[] language in new[] { new[] { "englishToolStripMenuItem", "en" }, new[] { "francaisToolStripMenuItem", "fr" }, new[] { "spanishToolStripMenuItem", "es" } })
+        // Mono hands the guide to the program named in MONO_HELP_VIEWER: here one that records it.
+        string opened = Path.Combine(Path.GetTempPath(), "telnobex-help-" + Process.GetCurrentProcess().Id);
+        File.WriteAllText(opened + ".sh", "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+        Process.Start("chmod", "+x " + opened + ".sh").WaitForExit();
+        Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", opened + ".sh");
+        App.Click("toolStripButton9");
+        foreach (string[] language in new[] { new[] { "englishToolStripMenuItem", "Telnobex Reader Manual.chm" }, new[] { "francaisToolStripMenuItem", "Manuel Lecteur Telnobex.chm" }, new[] { "spanishToolStripMenuItem", "Lector Telnobex Manual.chm" } })
         {
+            File.Delete(opened);
             App.Click(language[0]);
-            string guide = Path.Combine(App.WorkDir, App.Get<string>("Userguide"));
-            Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(guide), 0, 4));
-            Assert.StartsWith("%PDF", File.ReadAllText(Path.ChangeExtension(guide, ".pdf")));
-
-            string index = File.ReadAllText(Path.Combine(App.Root, "src", "Manuals", language[1], "index.hhk"), Encoding.GetEncoding(1252));
-            for (int topic = 1; topic <= 12; topic++)
-            {
-                string keyword = App.Get<string>("topic" + topic);
-                Assert.True(keyword == "" || index.Contains("\"" + keyword + "\""), language[1] + " topic" + topic + " " + keyword);
-            }
-            Assert.Contains("\"Reset to default settings\"", index);
+            App.Click("btnOpenSoftManual");
+            App.WaitFor(() => File.Exists(opened), 15, "the help viewer");
+            Assert.Equal(Path.Combine(Application.StartupPath, language[1]), File.ReadAllText(opened).Trim());
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -76,5 +78,41 @@ public class ProgrammerTests : IDisposable
         App.Click("btnRight");
         reader.WaitForLog("keypad right");
         Assert.Equal(new[] { "up", "down", "left", "right" }, reader.Log.Where(l => l.Contains("keypad")).Select(l => l.Split(' ').Last()).ToArray());
+    }
+
+    /// <summary>Chooses a programming image through btnProgFile's dialog.</summary>
+    static void ChooseImage(string name)
+    {
+        App.Click("btnProgFile");
+        App.AnswerFileDialog("openFileDialog1", Path.Combine(App.Root, "stubs", "jtag", name));
+        App.WaitFor(() => App.Text("txbProgFile").EndsWith(name), 15, "the chosen image");
+    }
+
+    /// <summary>Clicks a Program button and waits for both runs of the JTAG tool to end.</summary>
+    static string RunJtagTool(string button)
+    {
+        App.Click(button);
+        App.WaitFor(() => App.Text("textBox3").Contains("Lock bits written") && App.Ui(() => App.Get<Button>("btnProg128").Enabled && App.Get<Button>("btnProg064").Enabled), 30, "the JTAG tool");
+        return App.Text("textBox3");
+    }
+
+    [Fact]
+    public void JtagProgrammingRunsTheToolOnEachCpusImage()
+    {
+        Process.Start("sh", "'" + Path.Combine(App.Root, "stubs", "jtag", "install.sh") + "' '" + App.WorkDir + "'").WaitForExit();
+        ChooseImage("ltv4_combo_rfid.a90");
+        App.Click("btnProg128");
+        Assert.Equal("Wrong file", App.Text("textBox3"));
+
+        ChooseImage("ltv4_combo_main.a90");
+        string report = RunJtagTool("btnProg128");
+        Assert.Contains("device ATMEGA128", report);
+        Assert.Contains("Flash verified: 128 bytes\r\n", report);
+        Assert.Contains("Fuses written: A0BF\r\n", report);
+
+        report = RunJtagTool("btnProg064");
+        Assert.Contains("device ATMEGA64", report);
+        Assert.Contains("Flash verified: 96 bytes\r\n", report);
+        Assert.Contains("Fuses written: A03F\r\n", report);
     }
 }

@@ -30,9 +30,9 @@ public class StandIn : IDisposable
     }
 
     /// <summary>The reader stand-in, linked as COM5 in the program's working folder.</summary>
-    public static StandIn Reader(string version = "06105")
+    public static StandIn Reader(string version = "06105", string options = "")
     {
-        StandIn reader = new StandIn("stubs/reader/telnobex_reader.py", "--dir . --port COM5 --version " + version);
+        StandIn reader = new StandIn("stubs/reader/telnobex_reader.py", "--dir . --port COM5 --version " + version + " " + options);
         App.WaitFor(() => File.Exists(Path.Combine(App.WorkDir, "COM5")), 15, "the reader's port");
         return reader;
     }
