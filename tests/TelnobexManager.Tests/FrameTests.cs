@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -121,11 +120,8 @@ public class FrameTests : IDisposable
     [Fact]
     public void ManualsPanelOpensTheGuideOfTheInterfaceLanguage()
     {
-        // Mono hands the guide to the program named in MONO_HELP_VIEWER: here one that records it.
-        string opened = Path.Combine(Path.GetTempPath(), "telnobex-help-" + Process.GetCurrentProcess().Id);
-        File.WriteAllText(opened + ".sh", "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-        Process.Start("chmod", "+x " + opened + ".sh").WaitForExit();
-        Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", opened + ".sh");
+        // Mono hands the guide to the program named in MONO_HELP_VIEWER: help-viewer.sh records it.
+        string opened = Path.Combine(App.WorkDir, "help-viewer.log");
         App.Click("toolStripButton9");
         foreach (string[] language in new[] { new[] { "englishToolStripMenuItem", "Telnobex Reader Manual.chm" }, new[] { "francaisToolStripMenuItem", "Manuel Lecteur Telnobex.chm" }, new[] { "spanishToolStripMenuItem", "Lector Telnobex Manual.chm" } })
         {
