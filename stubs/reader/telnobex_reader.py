@@ -472,12 +472,10 @@ def main():
     tty.setraw(slave)
     slave_name = os.ttyname(slave)
     link = os.path.join(args.dir, args.port)
-    target = slave_name
+    links = [(link, slave_name)]
     if args.bluetooth:
-        target = "rfcomm" + args.port[3:]
-        links = [(os.path.join(args.dir, target), slave_name), (link, target)]
-    else:
-        links = [(link, slave_name)]
+        rfcomm = "rfcomm" + args.port[3:]
+        links = [(os.path.join(args.dir, rfcomm), slave_name), (link, rfcomm)]
     for path, points_to in links:
         if os.path.lexists(path):
             os.unlink(path)
@@ -489,7 +487,7 @@ def main():
     signal.signal(signal.SIGHUP, stop)
 
     reader = Reader(args, master, slave)
-    chain = [link, target] + ([slave_name] if args.bluetooth else [])
+    chain = [link] + [points_to for _, points_to in reversed(links)]
     log("%s, firmware %s, %d tags" % (" -> ".join(chain), args.version, len(reader.tags)))
     stdin = sys.stdin.fileno()
     inputs = [master, stdin]

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,7 +19,7 @@ public class BluetoothTests : IDisposable
         App.Start();
         // Programmer mode lets the upgrade past the registration.
         App.Click("programmerToolStripMenuItem");
-        Assert.Equal(new[] { "COM5 (BLUE)" }, App.Ui(() => App.Get<ComboBox>("cboComPort").Items.Cast<object>().Select(o => o.ToString()).ToArray()));
+        Assert.Equal(new[] { "COM5 (BLUE)" }, ConnectionTests.Ports());
         App.Ui(() => App.Get<ComboBox>("cboComPort").SelectedItem = "COM5 (BLUE)");
         App.Click("btnConnect");
         App.WaitFor(() => App.Text("lblReaderName") == "TELNOBEX  TB6-00012345", 20, "the reader's name");

@@ -14,7 +14,8 @@ public class ConnectionTests : IDisposable
         reader.Dispose();
     }
 
-    static string[] Ports()
+    /// <summary>The ports the program lists; used by the Bluetooth test too.</summary>
+    public static string[] Ports()
     {
         return App.Ui(() => App.Get<ComboBox>("cboComPort").Items.Cast<object>().Select(o => o.ToString()).ToArray());
     }
