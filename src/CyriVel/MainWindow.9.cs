@@ -1015,7 +1015,8 @@ namespace CyriVel
             {
                 if (msgChanges != null) msgChanges = msgChanges.Replace("\\n", "\n");
 
-                MessageBox.Show(this, msgNewVerReader + "\n" + msgChanges, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // The box runs on the window's thread, whose loop goes on handling the reader.
+                Invoke((MethodInvoker)(() => MessageBox.Show(this, msgNewVerReader + "\n" + msgChanges, "", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                 Menu_item = 6;
                 Invoke((MethodInvoker)Menu_Format);
                 flagnewver1time = true;

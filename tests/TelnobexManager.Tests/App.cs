@@ -82,10 +82,14 @@ public static class App
             ui.IsBackground = true;
             ui.Start();
         }
+        // A program that closed itself (its upgrade) may still be ending: its end must not be
+        // taken for the end of the one started now.
+        Assert.True(programEnded.WaitOne(30000), "the program before did not end");
         programEnded.Reset();
+        // The window of the program closed before may still be listed, and shown, for a moment.
+        MainWindow[] before = Application.OpenForms.OfType<MainWindow>().ToArray();
         startProgram.Set();
-        // The window of the program closed before may still be listed for a moment.
-        WaitFor(() => (Window = Application.OpenForms.OfType<MainWindow>().LastOrDefault(f => f.Visible && f.IsHandleCreated)) != null, 30);
+        WaitFor(() => (Window = Application.OpenForms.OfType<MainWindow>().LastOrDefault(f => !before.Contains(f) && f.Visible && f.IsHandleCreated)) != null, 30);
         WaitFor(() => Get<bool>("Port_ok"), 30);
         if (watcher == null)
         {

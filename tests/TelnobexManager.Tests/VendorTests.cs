@@ -139,7 +139,7 @@ public class VendorTests : IDisposable
         FillRegistration("Jo Smith");
         App.Click("btnSendRegistration");
         App.WaitForMessage("Thank you for registering.");
-        Assert.Equal("Jo Smith", App.Text("lblRegisteredName"));
+        App.WaitFor(() => App.Text("lblRegisteredName") == "Jo Smith", 10, "the registered name");
 
         App.Click("toolStripButton6");
         App.Click("btnUpgrade");
@@ -226,8 +226,8 @@ public class VendorTests : IDisposable
         Assert.Single(Stored("registrations", serial));
         Assert.Contains("\"name\": \"Jo O'Hara\"", Stored("registrations", serial)[0]);
         Assert.Contains("\"firmware\": \"VF06.105", Stored("registrations", serial)[0]);
-        Assert.Equal(serial + "|Jo O'Hara|", Customer(serial));
-        Assert.Equal("Jo O'Hara", App.Text("lblRegisteredName"));
+        // The table is reloaded once the message is answered.
+        App.WaitFor(() => Customer(serial) == serial + "|Jo O'Hara|" && App.Text("lblRegisteredName") == "Jo O'Hara", 10, "the customer table");
 
         App.Answer = DialogResult.OK;
         FillRegistration("Jo Smith");
@@ -236,8 +236,7 @@ public class VendorTests : IDisposable
         App.WaitFor(() => App.MessagesSoFar().Count(m => m == "Thank you for registering.") == 2, 15, "the update");
         Assert.Single(Stored("registrations", serial));
         Assert.Contains("\"name\": \"Jo Smith\"", Stored("registrations", serial)[0]);
-        Assert.Equal(serial + "|Jo Smith|", Customer(serial));
-        Assert.Equal("Jo Smith", App.Text("lblRegisteredName"));
+        App.WaitFor(() => Customer(serial) == serial + "|Jo Smith|" && App.Text("lblRegisteredName") == "Jo Smith", 10, "the customer table");
 
         // At the next start the table names the connected reader.
         App.Start(false);
