@@ -28,6 +28,7 @@ public static class App
     static readonly AutoResetEvent startProgram = new AutoResetEvent(false);
     static readonly ManualResetEvent programEnded = new ManualResetEvent(true);
     static Thread watcher;
+    static Exception programFault;
     static StandIn server;
 
     /// <summary>The vendor's server stand-in, on the port of the http_proxy the program is given.</summary>
@@ -102,15 +103,21 @@ public static class App
     /// <summary>Closes the program as its user would (the settings are saved on closing).</summary>
     public static void Stop()
     {
+        MainWindow window = Window;
+        Window = null;
+        Exception fault = Interlocked.Exchange(ref programFault, null);
+        if (fault != null)
+        {
+            throw new InvalidOperationException("the program ended with an error", fault);
+        }
         // A close while a message box of the program is up is lost, as a click on the window's
         // close box would be: close again, as its user would.
         bool closed = false;
         for (int i = 0; i < 4 && !closed; i++)
         {
-            Window.BeginInvoke((MethodInvoker)(() => Window.Close()));
+            window.BeginInvoke((MethodInvoker)(() => window.Close()));
             closed = programEnded.WaitOne(5000);
         }
-        Window = null;
         Assert.True(closed, "the program did not close; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
     }
 
@@ -119,7 +126,15 @@ public static class App
         while (true)
         {
             startProgram.WaitOne();
-            typeof(MainWindow).Assembly.EntryPoint.Invoke(null, null);
+            try
+            {
+                typeof(MainWindow).Assembly.EntryPoint.Invoke(null, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                // The running test fails with it; the next start runs the program again.
+                programFault = e.InnerException;
+            }
             programEnded.Set();
         }
     }
