@@ -54,7 +54,13 @@ namespace CyriVel
             version_verify();
             step = 1;
             upgradeStatus = "Started";
-            AnalyzeHexFile();
+            // An image that could not be read or checked ends the upgrade before the reader is
+            // touched.
+            if (AnalyzeHexFile() == 0)
+            {
+                lblupgrading.Text = "Error";
+                step = 100;
+            }
             timer1.Enabled = true;
         }
         private void port_DataReceived2(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -293,6 +299,7 @@ namespace CyriVel
                 }
                 catch
                 {
+                    _textStreamReader.Close();
                     return 0;
                 }
                 if (recType == 2)
@@ -303,6 +310,7 @@ namespace CyriVel
                     }
                     catch
                     {
+                        _textStreamReader.Close();
                         return 0;
                     }
                 }
@@ -320,6 +328,7 @@ namespace CyriVel
                         }
                         catch
                         {
+                            _textStreamReader.Close();
                             return 0;
                         }
                     }
@@ -556,7 +565,8 @@ namespace CyriVel
                 var response = request.GetResponse();
                 var responseStream = new StreamReader(response.GetResponseStream());
                 response.Close();
-                updateVersion();
+                if (upgradeStatus == "Successful")
+                    updateVersion();
             }
             catch { }
         }
@@ -622,14 +632,18 @@ namespace CyriVel
         }
         private void process1()
         {
-            btnProg128.Enabled = false;
-            btnProg064.Enabled = false;
-            string filepath = txbProgFile.Text;
-            string comprt = " -c" + cboProgPort.Text;
+            // The controls belong to the window's thread: they are read and changed there.
+            Invoke((MethodInvoker)(() =>
+            {
+                btnProg128.Enabled = false;
+                btnProg064.Enabled = false;
+            }));
+            string filepath = (string)Invoke((Func<string>)(() => txbProgFile.Text));
+            string comprt = " -c" + (string)Invoke((Func<string>)(() => cboProgPort.Text));
 
             Process p = new Process();
             p.StartInfo.FileName = "C:\\LTV4prog\\jtagice.exe";
-            p.StartInfo.Arguments = "-dATMEGA128" + " -s" + comprt + " -B115200 -e" + " -pf -if" + filepath;
+            p.StartInfo.Arguments = "-dATMEGA128" + " -s" + comprt + " -B115200 -e" + " -pf -if\"" + filepath + "\"";
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.CreateNoWindow = true;
@@ -652,16 +666,22 @@ namespace CyriVel
             p.WaitForExit();
             p.Close();
 
-            btnProg128.Enabled = true;
-            btnProg064.Enabled = true;
-            pictureBox25.Visible = false;
+            Invoke((MethodInvoker)(() =>
+            {
+                btnProg128.Enabled = true;
+                btnProg064.Enabled = true;
+                pictureBox25.Visible = false;
+            }));
         }
         private void process2()
         {
-            btnProg064.Enabled = false;
-            btnProg128.Enabled = false;
+            Invoke((MethodInvoker)(() =>
+            {
+                btnProg064.Enabled = false;
+                btnProg128.Enabled = false;
+            }));
             string filepath = "C:\\LTV4prog\\ltv4_combo_rfid.a90";
-            string comprt = " -c" + cboProgPort.Text;
+            string comprt = " -c" + (string)Invoke((Func<string>)(() => cboProgPort.Text));
 
             Process p = new Process();
             p.StartInfo.FileName = "C:\\LTV4prog\\jtagice.exe";
@@ -688,9 +708,12 @@ namespace CyriVel
             p.WaitForExit();
             p.Close();
 
-            btnProg064.Enabled = true;
-            btnProg128.Enabled = true;
-            pictureBox25.Visible = false;
+            Invoke((MethodInvoker)(() =>
+            {
+                btnProg064.Enabled = true;
+                btnProg128.Enabled = true;
+                pictureBox25.Visible = false;
+            }));
         }
         private void btnRFIDoff_Click(object sender, EventArgs e)
         {
@@ -698,7 +721,9 @@ namespace CyriVel
         }
         private void btnSetVoltage_Click(object sender, EventArgs e)
         {
-            string str = "0" + txtVoltage.Text.Substring(0, 1) + txtVoltage.Text.Substring(2, 2);
+            // Read as d.dd, missing digits taken as zeros: "8" and "8.0" give "0800".
+            string voltage = txtVoltage.Text.PadRight(4, '0');
+            string str = "0" + voltage.Substring(0, 1) + voltage.Substring(2, 2);
             telnobex.serialPort.Write(".0B" + str + "\r\n");
         }
         private void btnContrast_Click(object sender, EventArgs e)
@@ -817,12 +842,14 @@ namespace CyriVel
                         return base.ProcessCmdKey(ref msg, keyData);
                 }
             }
-            else return false;
+            else return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
         private void port_DataReceived3(object sender, SerialDataReceivedEventArgs e)// printer
         {
-            textBox3.Text += comport3.ReadExisting();
+            // Read here, shown on the window's thread.
+            string text = comport3.ReadExisting();
+            BeginInvoke((MethodInvoker)(() => textBox3.Text += text));
         }
         #region Miscellaneous
         private void btnRecPrint_Click(object sender, EventArgs e)
@@ -872,7 +899,11 @@ namespace CyriVel
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     try { tw = new StreamWriter(saveFileDialog.FileName); }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     tw.Write("01-" + lblLanguage.Text + cboLanguage.Text + ">" + cboLanguage.SelectedIndex); tw.Write("\r\n");
                     tw.Write("02-" + lblSiteNumber.Text + ">" + txtSiteNumber.Text); tw.Write("\r\n");
                     string single; int en;
@@ -905,7 +936,7 @@ namespace CyriVel
             }
             catch 
             {
-
+                if (tw != null) tw.Close();
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace CyriVel
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     // Any exception, such as a bad key, an out-of-range index or value, or a short
-                    // line, silently stops the rest of the file. Lines already applied stay
+                    // line, stops the rest of the file and is shown. Lines already applied stay
                     // applied, and btnConfigureTagFormat is not clicked.
                     try
                     { 
@@ -30,11 +30,11 @@ namespace CyriVel
                         Textfrom = tr.ReadToEnd();
                         tr.Close();
                         Textfrom = Textfrom.Replace("\r\n", "%");
-                        // Each line is expected to end with CRLF. The trailing '%' is dropped so
+                        // Each line ends with CRLF, the last one may not. Trailing '%' are dropped so
                         // Split yields no empty last entry. For example, "01>2\r\n03>0\r\n"
-                        // becomes "01>2%03>0" and splits into two lines. An empty file makes
-                        // Length - 1 equal -1, which throws and lands in the empty catch.
-                        Textfrom = Textfrom.Remove(Textfrom.Length - 1, 1);
+                        // becomes "01>2%03>0" and splits into two lines. An empty file gives one
+                        // empty line, which throws and lands in the catch.
+                        Textfrom = Textfrom.TrimEnd('%');
                         int k1;
                         int k2;
                         string substr;
@@ -250,8 +250,9 @@ namespace CyriVel
                         // device here, once, after every line has been read.
                         btnConfigureTagFormat.PerformClick();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
                 }

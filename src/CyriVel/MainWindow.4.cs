@@ -76,7 +76,7 @@ namespace CyriVel
 
             progressBar1.Visible = false;
 
-            // findport runs on a worker thread and writes to cboComPort directly. This setting
+            // Some worker threads, such as LatestVersion, write to controls directly. This setting
             // stops Windows Forms from throwing on those cross-thread calls.
             Control.CheckForIllegalCrossThreadCalls = false;
 
@@ -226,7 +226,7 @@ namespace CyriVel
 
             List<String> cPortList = new List<String>();
 
-            cboComPort.Items.Clear();
+            Invoke((MethodInvoker)(() => cboComPort.Items.Clear()));
 
             if (commListMode == 1)
             {
@@ -237,7 +237,7 @@ namespace CyriVel
                     {
                         // Only Plug and Play devices whose caption carries a "(COMn)" port name
                         // are listed.
-                        if (item["Caption"].ToString().Contains("(COM"))
+                        if (Convert.ToString(item["Caption"]).Contains("(COM"))
                         {
                             PortName = item["Caption"].ToString();
 
@@ -294,50 +294,54 @@ namespace CyriVel
                 }
             }
 
-            // If no port was found and the combo is still empty, it falls back to a plain
-            // COM1..COM20 list, all untagged.
-            if (cPortList.Count == 0)
+            // The combo belongs to the window's thread, so it is filled there.
+            Invoke((MethodInvoker)(() =>
             {
-                if (cboComPort.Items.Count == 0)
+                // If no port was found and the combo is still empty, it falls back to a plain
+                // COM1..COM20 list, all untagged.
+                if (cPortList.Count == 0)
                 {
-                    cboComPort.Items.Clear();
-                    for (int comPort = 1; comPort < 21; comPort++)
+                    if (cboComPort.Items.Count == 0)
                     {
-                        cboComPort.Items.Add("COM" + comPort);
+                        cboComPort.Items.Clear();
+                        for (int comPort = 1; comPort < 21; comPort++)
+                        {
+                            cboComPort.Items.Add("COM" + comPort);
+                        }
+                    }
+                    try
+                    {
+                        // Port_use is the index saved at last exit, not a port name. If it is out of
+                        // range for the current list, the first entry is selected instead.
+                        cboComPort.SelectedIndex = Port_use;
+                    }
+                    catch
+                    {
+                        cboComPort.SelectedIndex = 0;
                     }
                 }
-                try
+                else
                 {
-                    // Port_use is the index saved at last exit, not a port name. If it is out of
-                    // range for the current list, the first entry is selected instead.
-                    cboComPort.SelectedIndex = Port_use;
-                }
-                catch
-                {
-                    cboComPort.SelectedIndex = 0;
-                }
-            }
-            else
-            {
-                string[] cOrderedComPortList = reorderCOMPort(cPortList.ToArray());
+                    string[] cOrderedComPortList = reorderCOMPort(cPortList.ToArray());
 
-                cboComPort.Items.Clear();
-                for (int i = 0; i < cOrderedComPortList.Length; i++)
-                {
-                    cboComPort.Items.Add(cOrderedComPortList[i]);
+                    cboComPort.Items.Clear();
+                    for (int i = 0; i < cOrderedComPortList.Length; i++)
+                    {
+                        cboComPort.Items.Add(cOrderedComPortList[i]);
+                    }
+                    try
+                    {
+                        cboComPort.SelectedIndex = Port_use;
+                    }
+                    catch
+                    {
+                        cboComPort.SelectedIndex = 0;
+                    }
                 }
-                try
-                {
-                    cboComPort.SelectedIndex = Port_use;
-                }
-                catch
-                {
-                    cboComPort.SelectedIndex = 0;
-                }
-            }
 
-            // The combo stays disabled from Form1_Load until the list is filled here.
-            cboComPort.Enabled = true;
+                // The combo stays disabled from Form1_Load until the list is filled here.
+                cboComPort.Enabled = true;
+            }));
             Port_ok = true;
         }
 

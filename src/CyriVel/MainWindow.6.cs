@@ -100,8 +100,10 @@ namespace CyriVel
                     {
                         tw = new System.IO.StreamWriter(saveFileDialog.FileName);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
                     string e;
 

@@ -402,8 +402,9 @@ namespace CyriVel
                     SendCommand(99, string.Format("{0:d}", txtSiteNumber.Text.PadLeft(7, '0')));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -685,8 +686,8 @@ namespace CyriVel
             {
                 if (SendCommand(132, "0") == false)
                 {
-                    radioCR.Checked = true;
-                    radioCRLF.Checked = false;
+                    radioCR.Checked = false;
+                    radioCRLF.Checked = true;
                 }
             }
             changeFormatDisplay();
@@ -699,8 +700,8 @@ namespace CyriVel
             {
                 if (SendCommand(132, "1") == false)
                 {
-                    radioCR.Checked = false;
-                    radioCRLF.Checked = true;
+                    radioCR.Checked = true;
+                    radioCRLF.Checked = false;
                 }
             }
             changeFormatDisplay();
@@ -709,14 +710,15 @@ namespace CyriVel
 
         private void findreader()
         {
-            while (this.cboComPort.SelectedIndex <= this.cboComPort.Items.Count - 1)
+            // The controls belong to the window's thread: this worker reads and changes them there.
+            while ((bool)Invoke((Func<bool>)(() => this.cboComPort.SelectedIndex <= this.cboComPort.Items.Count - 1)))
             {
 
                 if (Stop == 1)
                 {
 
                     Stop = 0;
-                    btnConnect.Enabled = true;
+                    Invoke((MethodInvoker)(() => btnConnect.Enabled = true));
                     telnobex.CloseComPort();
                     return;
                 }
@@ -724,11 +726,11 @@ namespace CyriVel
                 {
                     break;
                 }
-                ConnectSerial();
+                Invoke((Func<bool>)ConnectSerial);
 
                 if (this.Connect_ok == true)
                 {
-                    SendCommand(2) ;
+                    Invoke((Func<bool>)(() => SendCommand(2)));
                 }
                  
                 if (Stop == 1)
@@ -736,7 +738,7 @@ namespace CyriVel
                     
 
                     Stop = 0;
-                    btnConnect.Enabled = true;
+                    Invoke((MethodInvoker)(() => btnConnect.Enabled = true));
 
                     telnobex.CloseComPort();
                     return;
@@ -751,19 +753,22 @@ namespace CyriVel
 
                 telnobex.CloseComPort();
 
-                if (this.cboComPort.SelectedIndex < this.cboComPort.Items.Count - 1)
+                Invoke((MethodInvoker)(() =>
                 {
-                    if (Stop != 1)
+                    if (this.cboComPort.SelectedIndex < this.cboComPort.Items.Count - 1)
                     {
-                        this.cboComPort.SelectedIndex = this.cboComPort.SelectedIndex + 1;
-                        this.cboComPort.Refresh();
-                    }
+                        if (Stop != 1)
+                        {
+                            this.cboComPort.SelectedIndex = this.cboComPort.SelectedIndex + 1;
+                            this.cboComPort.Refresh();
+                        }
                   
-                }
-                else
-                {
-                    notfound = true;
-                }
+                    }
+                    else
+                    {
+                        notfound = true;
+                    }
+                }));
             }
 
             SearchDone = true;
@@ -1142,7 +1147,7 @@ namespace CyriVel
          //Adds a serial number to the combobox
          private void button17_Click(object sender, EventArgs e)
          {
-             if (comboBox12.FindString(comboBox12.Text, -1) == -1)
+             if (comboBox12.FindStringExact(comboBox12.Text, -1) == -1)
              {
                  comboBox12.Items.Add(comboBox12.Text);
              }

@@ -266,9 +266,9 @@ namespace CyriVel
 
 				dgvVariables.Rows.Add(new object[] { bol, str[2], str[3], str[4], str[5], str[6], str[7], str[8], str[9] });
 
-				// Once the grid holds base10 rows, the blank new-row line is removed so no more
-				// can be added.
-				if (dgvVariables.RowCount == base10)
+				// Once the grid holds base10 rows and the blank new-row line, that line is removed
+				// so no more can be added.
+				if (dgvVariables.RowCount > base10)
 				{
 					dgvVariables.AllowUserToAddRows = false;
 				}
@@ -319,6 +319,17 @@ namespace CyriVel
                     MessageBoxIcon.Warning);
                 return;
             }           
+            // Each variable needs a type, whose first letter is sent: this is checked before the
+            // reader's variables are cleared.
+            foreach (DataGridViewRow row in dgvVariables.Rows)
+            {
+                if (!row.IsNewRow && Convert.ToString(row.Cells[2].Value) == "")
+                {
+                    MessageBox.Show(this, msgtt3, "", MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning);
+                    return;
+                }
+            }
 
             this.UseWaitCursor = true;
             btnVariablesRead.Enabled = false;
@@ -572,8 +583,10 @@ namespace CyriVel
                     {
                         tw = new StreamWriter(saveFileDialog.FileName);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
 
                     for (int j = 0; j < maxVarToSend; j++)
@@ -1144,7 +1157,8 @@ namespace CyriVel
             oneToSend = 0;
             // The blank new-row line is not sent.
             maxToSend = dgvAnimalID.Rows.Count - 1;
-            StepAniID = 1;
+            // With nothing to send, the first tick goes straight to step 100, as for the variables.
+            StepAniID = maxToSend == 0 ? 100 : 1;
 
             timeoutAniID = 0;
             tmrAniID.Enabled = true;
@@ -1242,8 +1256,10 @@ namespace CyriVel
                     {
                         tw = new StreamWriter(saveFileDialog.FileName);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
 
                     // Saved as "EID Sep visual tag" per line, without the blank new-row line.

@@ -555,8 +555,8 @@ namespace CyriVel
                 }
                 else
                 {
-                    radioCR.Checked = true;
-                    radioCRLF.Checked = false;
+                    radioCR.Checked = false;
+                    radioCRLF.Checked = true;
                 }      
             }
  
@@ -572,8 +572,8 @@ namespace CyriVel
                 }
                 else
                 {
-                    radioCR.Checked = false;
-                    radioCRLF.Checked = true;
+                    radioCR.Checked = true;
+                    radioCRLF.Checked = false;
                 }
             }
             changeFormatDisplay();
@@ -1065,9 +1065,11 @@ namespace CyriVel
             try
             {
                 WebClient client = new WebClient();
-                client.DownloadFile("http://www.reader-vendor.example/software/" + filenamesoft, Application.StartupPath + "\\" + filenamesoft);
-                Process.Start(Application.StartupPath + "\\" + filenamesoft);
-                this.Close();
+                // The installer is kept in the program's folder under its own file name.
+                string installer = Application.StartupPath + "\\" + System.IO.Path.GetFileName(filenamesoft);
+                client.DownloadFile("http://www.reader-vendor.example/software/" + filenamesoft, installer);
+                Process.Start(installer);
+                Invoke((MethodInvoker)Close);
             }
             catch
             {

@@ -149,7 +149,8 @@ namespace CyriVel
 
             try
             {
-                // Replaces the port object; the previous one is not closed here.
+                // Replaces the port object; the previous one is closed first.
+                CloseComPort();
                 serialPort = new System.IO.Ports.SerialPort();
                 // ReadBufferSize must be set before Open; SerialPort throws
                 // InvalidOperationException if it is changed on an open port.
@@ -186,6 +187,7 @@ namespace CyriVel
             try
             {
                 // Same sequence as OpenComPort(string), with the caller's baud rate.
+                CloseComPort();
                 serialPort = new System.IO.Ports.SerialPort();
                 serialPort.ReadBufferSize = 100000;
                 serialPort.PortName = port;
@@ -389,8 +391,8 @@ namespace CyriVel
 			bool result = this.SendCommand("D", "");
 
 			// Set only after SendCommand, because SendCommand writes nothing while this flag is
-			// true. It is set even when the send failed.
-			this.weAreDownloading = true;
+			// true, and only when the request went out.
+			this.weAreDownloading = result;
 
 			return result;
 		}
