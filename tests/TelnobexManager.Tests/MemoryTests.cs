@@ -237,6 +237,12 @@ public class MemoryTests : IDisposable
         Assert.Equal(6, csv.Length);
         Assert.Equal("Type;Tag ID;Date;Time;Site #;Code;Weight;", csv[0]);
         Assert.Equal("=\"H\";=\"124000111222333\";=\"" + rows[1][2] + "\";=\"" + rows[1][3] + "\";=\"0000001  \";=\"0000000000\";;", csv[2]);
+
+        // A file in a folder that is not there cannot be written: that is reported.
+        string folder = TempFile("");
+        App.Click("saveLogToFileToolStripMenuItem");
+        App.AnswerFileDialog("saveFileDialog", Path.Combine(folder, "log.csv"));
+        App.WaitForMessage(folder);
     }
 
     /// <summary>

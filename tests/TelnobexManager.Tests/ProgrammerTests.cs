@@ -80,6 +80,16 @@ public class ProgrammerTests : IDisposable
         Assert.Equal(new[] { "up", "down", "left", "right" }, reader.Log.Where(l => l.Contains("keypad")).Select(l => l.Split(' ').Last()).ToArray());
     }
 
+    [Fact]
+    public void VoltageIsSentAsDigitsOfHundredths()
+    {
+        ConnectionTests.Connect();
+        App.Click("toolStripButton12");
+        App.Ui(() => App.Get<TextBox>("txtVoltage").Text = "8");
+        App.Click("btnSetVoltage");
+        reader.WaitForLog("command: '.0B0800'");
+    }
+
     /// <summary>Chooses a programming image through btnProgFile's dialog.</summary>
     static void ChooseImage(string name)
     {

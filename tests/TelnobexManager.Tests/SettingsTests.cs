@@ -341,6 +341,13 @@ public class SettingsTests : IDisposable
         }
         WaitShows("the restored settings", () => (int)Value<ComboBox>("cboLanguage", c => c.SelectedIndex) == 2 && App.Text("txtSiteNumber") == "AB12" && Checked("radioSingle") && Shown("Switch_Dupli_on") && Shown("Switch_Buzz_off")
             && (decimal)Value<NumericUpDown>("numericUpDown1", c => c.Value) == 7 && Shown("Switch_type_off") && Checked("radioCRLF"));
+
+        // A line that cannot be applied, here a language the list does not hold, is reported.
+        File.WriteAllText(file, lines[0].Substring(0, lines[0].IndexOf('>') + 1) + "9\r\n");
+        int shown = App.MessagesSoFar().Length;
+        App.Click("btnRestoreSet");
+        App.AnswerFileDialog("openFileDialog1", file);
+        App.WaitFor(() => App.MessagesSoFar().Length > shown, 15, "the restore's message");
         File.Delete(file);
     }
 }

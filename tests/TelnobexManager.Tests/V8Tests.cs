@@ -96,8 +96,13 @@ public class V8Tests : IDisposable
         DataGridView grid = App.Get<DataGridView>("dgvVariables");
         Edit(grid, 0, 1, "WEIGHT");
         Edit(grid, 0, 3, "4");
-        App.Ui(() => grid.Rows.Add(new object[] { true, "SICK", "Yes/No", "1" }));
+        // A variable with no type is refused before the reader's variables are cleared.
+        App.Ui(() => grid.Rows.Add(new object[] { true, "SICK", null, "1" }));
         App.Answer = DialogResult.OK;
+        App.Click("btnVariablesWrite");
+        App.WaitForMessage("Select the format of the variable");
+        Assert.DoesNotContain(reader.Log, l => l.Contains(".85"));
+        Edit(grid, 2, 2, "Yes/No");
         App.Click("btnVariablesWrite");
         App.WaitForMessage("Done", 30);
         reader.WaitForLog("end of vars records");
@@ -215,6 +220,11 @@ public class V8Tests : IDisposable
     public void WriteAnimalIdsToTheReader()
     {
         App.Click("toolStripButton10");
+        // An empty table sends no record.
+        App.Click("btnWriteAnimalID");
+        App.WaitForMessage("Done", 30);
+        Assert.DoesNotContain(reader.Log, l => l.Contains("command: animal"));
+        App.WaitFor(() => App.Ui(() => App.Get<Button>("btnWriteAnimalID").Enabled), 10, "the write to end");
         App.Ui(() =>
         {
             DataGridView grid = App.Get<DataGridView>("dgvAnimalID");
@@ -222,7 +232,7 @@ public class V8Tests : IDisposable
             grid.Rows.Add(new object[] { "982000999888777", "NEW1" });
         });
         App.Click("btnWriteAnimalID");
-        App.WaitForMessage("Done", 30);
+        App.WaitFor(() => App.MessagesSoFar().Count(m => m == "Done") == 2, 30, "the second write");
         Assert.Contains(reader.Log, l => l.Contains("animal 982000123456781 C99"));
         Assert.Contains(reader.Log, l => l.Contains("animal 982000999888777 NEW1"));
         App.WaitFor(() => App.Ui(() => App.Get<Button>("btnReadAnimalID").Enabled), 10, "the write to end");

@@ -82,6 +82,28 @@ public class VendorTests : IDisposable
             .SingleOrDefault(r => r.StartsWith(serial + "|")));
     }
 
+    /// <summary>
+    /// Clicks Upgrade once the reader has answered one of the program's keep-alives (one a second).
+    /// The stand-in port raises DataReceived on the window's thread, where port_DataReceived2 waits
+    /// for a whole line: an answer still coming when the upgrade takes the port would hold it there.
+    /// </summary>
+    void ClickUpgradeAfterAKeepAlive()
+    {
+        int seen = reader.Log.Length;
+        DateTime grew = DateTime.MinValue;
+        App.WaitFor(() =>
+        {
+            if (reader.Log.Length != seen)
+            {
+                seen = reader.Log.Length;
+                grew = DateTime.Now;
+            }
+            double quiet = (DateTime.Now - grew).TotalMilliseconds;
+            return quiet > 150 && quiet < 400;
+        }, 10, "an answered keep-alive");
+        App.Click("btnUpgrade");
+    }
+
     [Fact]
     public void NewsShowsAtStartInTheInterfaceLanguage()
     {
@@ -142,7 +164,7 @@ public class VendorTests : IDisposable
         App.WaitFor(() => App.Text("lblRegisteredName") == "Jo Smith", 10, "the registered name");
 
         App.Click("toolStripButton6");
-        App.Click("btnUpgrade");
+        ClickUpgradeAfterAKeepAlive();
         App.WaitForMessage("Upgrading the firmware might erase all tags in memory.");
         App.WaitFor(() => App.Text("lblupgrading") == "Upgrade successful", 60, "the upgrade");
         Assert.Equal(100, App.Ui(() => App.Get<ProgressBar>("progressBar2").Value));
@@ -176,6 +198,27 @@ public class VendorTests : IDisposable
         App.WaitFor(() => App.Text("lblupgrading") == "Error2", 30, "the upgrade to fail");
         App.WaitFor(() => Stored("upgrades", serial).Length == 1, 15, "the upgrade on the server");
         Assert.Contains("\"result\": \"Started\"", Stored("upgrades", serial)[0]);
+        // The reader's version on the server would follow the record at once; it stays.
+        System.Threading.Thread.Sleep(1000);
+        Assert.Contains("\"Up\": \"\"", Stored("registrations", serial)[0]);
+    }
+
+    [Fact]
+    public void FirmwareUpgradeWithAnImageThatIsNotIntelHexStopsBeforeTheReader()
+    {
+        Registered(serial, "Jo Smith");
+        App.Start();
+        ConnectionTests.Connect();
+        App.WaitForMessage("There is a new firmware version");
+        App.WaitFor(() => App.Text("lblRegisteredName") == "Jo Smith", 10, "the registered name");
+        // Once the versions are read, the image named for this reader is a file that is not Intel HEX.
+        App.WaitFor(() => App.Text("rtb2") != "", 15, "the news");
+        App.Ui(() => App.Window.filename6 = "TelnobexSetup420.exe");
+        ClickUpgradeAfterAKeepAlive();
+        App.WaitFor(() => App.Text("lblupgrading") == "Error", 30, "the upgrade to fail");
+        App.WaitFor(() => Stored("upgrades", serial).Length == 1, 15, "the upgrade on the server");
+        Assert.Contains("\"result\": \"Started\"", Stored("upgrades", serial)[0]);
+        Assert.DoesNotContain(reader.Log, l => l.Contains("bootloader"));
     }
 
     [Fact]
