@@ -25,6 +25,7 @@ public static class App
     public static readonly List<string> Messages = new List<string>();
     public static DialogResult Answer = DialogResult.Yes;
     static Thread ui;
+    static Control programThread;
     static readonly AutoResetEvent startProgram = new AutoResetEvent(false);
     static readonly ManualResetEvent programEnded = new ManualResetEvent(true);
     static Thread watcher;
@@ -115,7 +116,15 @@ public static class App
         bool closed = false;
         for (int i = 0; i < 4 && !closed; i++)
         {
-            window.BeginInvoke((MethodInvoker)(() => window.Close()));
+            if (window.IsHandleCreated)
+            {
+                window.BeginInvoke((MethodInvoker)(() => window.Close()));
+            }
+            else
+            {
+                // The window is closed, but Mono at times leaves its message loop running: end it.
+                programThread.BeginInvoke((MethodInvoker)Application.ExitThread);
+            }
             closed = programEnded.WaitOne(5000);
         }
         Assert.True(closed, "the program did not close; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
@@ -123,6 +132,8 @@ public static class App
 
     static void RunProgram()
     {
+        programThread = new Control();
+        programThread.CreateControl();
         while (true)
         {
             startProgram.WaitOne();
