@@ -3,7 +3,7 @@
 
 It opens a pseudo-terminal, puts its slave side in raw mode, links it as COM<n> in a folder
 (Telnobex Manager opens "COM5" as the file COM5 in its working folder) and answers the
-reader protocol the program speaks (as GestionSerie, src/CyriVel/MainWindow.6.cs, reads it)
+reader protocol the program speaks (as GestionSerie, src/CyriVel/MainWindow.ReaderData.cs, reads it)
 from its own state: name and serial, firmware version, battery, charger, clock, stored
 tags, tag counter, settings, variables, Animal IDs and a bootloader for firmware upgrades.
 
