@@ -12,8 +12,7 @@ internal class RegistryManager
     public const string CLASS_VERSION = "1.01";
 
     /// <summary>
-    /// Callers pass these numbers as the int table argument, so renumbering them silently sends
-    /// existing calls to a different hive.
+    /// Callers pass these values, cast to int, as the table argument.
     /// </summary>
     public enum RegistryTable
     {

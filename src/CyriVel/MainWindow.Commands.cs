@@ -82,7 +82,7 @@ namespace CyriVel
                             this.lstvTags.Items[i].SubItems[3].Text = this.lstvTags.Items[i].SubItems[3].Text.Substring(0, 4);
                             this.lstvTags.Items[i].SubItems[3].ForeColor = Color.Black;
 
-                            String strg = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber");
+                            String strg = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
                             this.lstvTags.Items[i].SubItems[4].Text = strg;
                             this.lstvTags.Items[i].SubItems[4].ForeColor = Color.Black;
                         }
@@ -185,7 +185,7 @@ namespace CyriVel
                 {
 
                     System.Threading.Thread.Sleep(800);
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "SerialPort", (uint)this.cboComPort.SelectedIndex);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "SerialPort", (uint)this.cboComPort.SelectedIndex);
                     btnConnect.Enabled = true;
                     this.btnConnect.PerformClick();
                 }
@@ -367,7 +367,7 @@ namespace CyriVel
             if (this.chkbRemoveDuplicates.Checked == true)
             {
                 removeDuplicates();
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "RemoveDuplicates", 1);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "RemoveDuplicates", 1);
                 try
                 {
                     this.lblListNbTags.Text = Convert.ToString(this.lstvTags.Items.Count).PadLeft(5, '0');
@@ -379,7 +379,7 @@ namespace CyriVel
             }
             else
             {
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "RemoveDuplicates", 0);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "RemoveDuplicates", 0);
             }
         }
 
@@ -452,11 +452,11 @@ namespace CyriVel
         {
             if (this.radiobTxt.Checked)
             {
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LogFormatTxt", 1);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LogFormatTxt", 1);
             }
             else
             {
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LogFormatTxt", 0);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LogFormatTxt", 0);
             }
         }
 
@@ -648,7 +648,7 @@ namespace CyriVel
             ListViewItem itemMin;
 
 
-            string strg = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber");
+            string strg = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
             if (lstvTags.Items.Count > 0)
             {
                 try

@@ -431,9 +431,9 @@ namespace CyriVel
         //On charge les parametres de la base de registre si existants
         private void Load_registry()
         {
-            Port_use = (int)RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "SerialPort");
-            cboProgPort.SelectedIndex = (int)RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "ProgPort");
-            txbProgFile.Text = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "ProgFile");
+            Port_use = (int)RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "SerialPort");
+            cboProgPort.SelectedIndex = (int)RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "ProgPort");
+            txbProgFile.Text = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "ProgFile");
 
 			if (txbProgFile.Text.Length == 0)
 			{
@@ -442,9 +442,9 @@ namespace CyriVel
 
             // IntLanguage must be loaded before switchModeTo below, because switchModeTo ends in
             // RefreshLanguageInterface, which reads it.
-            IntLanguage = RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "InterfaceLanguage");
+            IntLanguage = RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "InterfaceLanguage");
 
-            Sep = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "Separator");
+            Sep = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Separator");
             // Only "," and ";" are accepted as separators. Any other stored value, including a
             // missing one, falls back to ",".
             if (Sep == ",")
@@ -466,7 +466,7 @@ namespace CyriVel
 
             // Any value other than 2 is normalised to 1, so findport always takes one of its two
             // branches.
-            commListMode = RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "CommListMode");
+            commListMode = RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CommListMode");
             if (commListMode == 2)
             {
                 normalEnumModeToolStripMenuItem.Checked = false;
@@ -479,7 +479,7 @@ namespace CyriVel
                 alternateEnumModeToolStripMenuItem.Checked = false;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "RemoveDuplicates") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "RemoveDuplicates") == 1)
             {
                 chkbRemoveDuplicates.Checked = true;
                 Switch_remove_on.Visible = true;
@@ -492,7 +492,7 @@ namespace CyriVel
                 Switch_remove_off.Visible = true;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "LogFormatTxt") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LogFormatTxt") == 1)
             {
                 radiobTxt.Checked = true;
             }
@@ -501,7 +501,7 @@ namespace CyriVel
                 radiobTxt.Checked = false;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "Wedge_on") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Wedge_on") == 1)
             {
                 chkBox_wedge.Checked = true;
                 Switch_virtualkey_on.Visible = true;
@@ -514,7 +514,7 @@ namespace CyriVel
                 Switch_virtualkey_off.Visible = true;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "CR") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CR") == 1)
             {
                 checkBox1.Checked = true;
                 Switch_cr_on.Visible = true;
@@ -527,7 +527,7 @@ namespace CyriVel
                 Switch_cr_off.Visible = true;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "LF") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LF") == 1)
             {
                 checkBox2.Checked = true;
                 Switch_lf_on.Visible = true;
@@ -540,7 +540,7 @@ namespace CyriVel
                 Switch_lf_off.Visible = true;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "auto") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "auto") == 1)
             {
                 checkBox3.Checked = true;
                 Switch_autoconnect_on.Visible = true;
@@ -553,7 +553,7 @@ namespace CyriVel
                 Switch_autoconnect_off.Visible = true;
             }
 
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "Upgrade") == 1)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Upgrade") == 1)
             {
                 chkbUpgrade.Checked = true;
             }
@@ -564,15 +564,15 @@ namespace CyriVel
 
             // A stored Mode outside 0..2 falls back to the general mode. switchModeTo writes the
             // mode back to the registry.
-            if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "Mode") == 0)
+            if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Mode") == 0)
             {
                 switchModeTo(0);
             }
-            else if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "Mode") == 1)
+            else if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Mode") == 1)
             {
                 switchModeTo(1);
             }
-            else if (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "Mode") == 2)
+            else if (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Mode") == 2)
             {
                 switchModeTo(2);
             }
@@ -838,50 +838,50 @@ namespace CyriVel
             {
                 e.Cancel = false;
                 //Sauvegarde de paramètres
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "SerialPort", (uint)cboComPort.SelectedIndex);
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "ProgPort", (uint)cboProgPort.SelectedIndex);
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Separator", Sep);
-                RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "ProgFile", txbProgFile.Text);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "SerialPort", (uint)cboComPort.SelectedIndex);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "ProgPort", (uint)cboProgPort.SelectedIndex);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Separator", Sep);
+                RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "ProgFile", txbProgFile.Text);
 
                 if (chkBox_wedge.Checked)
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Wedge_on", 1u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Wedge_on", 1u);
                 }
                 else
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Wedge_on", 0u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Wedge_on", 0u);
                 }
                 if (checkBox1.Checked)
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "CR", 1u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CR", 1u);
                 }
                 else
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "CR", 0u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CR", 0u);
                 }
                 if (checkBox2.Checked)
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LF", 1u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LF", 1u);
                 }
                 else
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LF", 0u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LF", 0u);
                 }
                 if (checkBox3.Checked)
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "auto", 1u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "auto", 1u);
                 }
                 else
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "auto", 0u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "auto", 0u);
                 }
                 if (chkbUpgrade.Checked)
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Upgrade", 1u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Upgrade", 1u);
                 }
                 else
                 {
-                    RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Upgrade", 0u);
+                    RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Upgrade", 0u);
                 }
 
                 // The reader is disconnected before the log writer is closed. Errors from closing
@@ -1070,9 +1070,9 @@ namespace CyriVel
 
                     // The first entry into this mode seeds LastGuideNumber with "0000000" when
                     // nothing is stored.
-                    if (RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber") == "")
+                    if (RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber") == "")
                     {
-                        RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber", "0000000");
+                        RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber", "0000000");
                     }
 
                     modgeneralToolStripMenuItem.Checked = false;
@@ -1123,7 +1123,7 @@ namespace CyriVel
                     break;
             }
 
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Mode", (uint)mode);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Mode", (uint)mode);
 
             RefreshLanguageInterface();
         }

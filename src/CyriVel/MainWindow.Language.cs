@@ -1005,7 +1005,7 @@ namespace CyriVel
             // Runs on every call, after the switch. The stored number is the same index the cases
             // use, with 0 for English, 1 for French and 2 for Spanish. It is saved even when no
             // case matched.
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "InterfaceLanguage", (uint)language);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "InterfaceLanguage", (uint)language);
 
         }
 

@@ -167,7 +167,7 @@ namespace CyriVel
             toolStripMenuItem2.Checked = true;
             toolStripMenuItem3.Checked = false;
             Sep = ",";
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Separator", Sep);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Separator", Sep);
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
@@ -175,21 +175,21 @@ namespace CyriVel
             toolStripMenuItem2.Checked = false;
             toolStripMenuItem3.Checked = true;
             Sep = ";";
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "Separator", Sep);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Separator", Sep);
         }
 
         private void normalEnumModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             normalEnumModeToolStripMenuItem.Checked = true;
             alternateEnumModeToolStripMenuItem.Checked = false;
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "CommListMode", 1u);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CommListMode", 1u);
         }
 
         private void alternateEnumModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             normalEnumModeToolStripMenuItem.Checked = false;
             alternateEnumModeToolStripMenuItem.Checked = true;
-            RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "CommListMode", 2u);
+            RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "CommListMode", 2u);
         }
 
          private void comboBox1_SelectedIndexChanged_1(object sender, EventArgs e)
@@ -1039,7 +1039,7 @@ namespace CyriVel
             }
             else
             {
-                if (Lastsoft > Convert.ToInt16("4.1.6".Substring(2, 1)))
+                if (Lastsoft > Convert.ToInt16(configStr.SOFTWARE_VERSION.Substring(2, 1)))
                 {
                     if (msgnamesoft != null) msgnamesoft = msgnamesoft.Replace("\\n", "\n");
 

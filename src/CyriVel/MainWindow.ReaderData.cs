@@ -555,7 +555,7 @@ namespace CyriVel
                                     lstvTags.Items[i].SubItems[2].Text = lstvTags.Items[i].SubItems[2].Text.Replace("-", "");
                                     lstvTags.Items[i].SubItems[3].Text = lstvTags.Items[i].SubItems[3].Text.Replace(":", "");
                                     lstvTags.Items[i].SubItems[3].Text = lstvTags.Items[i].SubItems[3].Text.Substring(0, 4);
-                                    string reg = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber");
+                                    string reg = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
                                     lstvTags.Items[i].SubItems[4].Text = reg;
                                 }
 

@@ -166,7 +166,7 @@ namespace TelnobexManager
         /// </summary>
         private void WriteCsv(string fileName)
         {
-            string sep = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "Separator");
+            string sep = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "Separator");
             if (sep != ";")
             {
                 sep = ",";
@@ -205,7 +205,7 @@ namespace TelnobexManager
 
         private void Formulaires_Load(object sender, System.EventArgs e)
         {
-            switch (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "InterfaceLanguage"))
+            switch (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "InterfaceLanguage"))
             {
             case 0:
                 this.switchInterfaceTo(0);

@@ -88,7 +88,7 @@ namespace TelnobexManager
 				if (hasDigit && hasLetter)
 				{
 					this.textBox_GuiNumber.Text = "";
-					RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber", str_Number);
+					RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber", str_Number);
 					base.Close();
 				}
 			}
@@ -146,7 +146,7 @@ namespace TelnobexManager
 		private void GuideSira_Load(object sender, System.EventArgs e)
 		{
 			this.textBox_GuiNumber.Text = "";
-			switch (RegistryManager.LoadIntParameter(1, "Software\\Telnobex Manager V4.0", "InterfaceLanguage"))
+			switch (RegistryManager.LoadIntParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "InterfaceLanguage"))
 			{
 			case 0:
 				this.switchInterfaceTo(0);
@@ -158,13 +158,13 @@ namespace TelnobexManager
 				this.switchInterfaceTo(2);
 				break;
 			}
-			this.label_GuideCurrentNumber.Text = RegistryManager.LoadStringParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber");
+			this.label_GuideCurrentNumber.Text = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
 			// An empty stored number is replaced by "0000000" and written back, so later loads
 			// find a value.
 			if (this.label_GuideCurrentNumber.Text == "")
 			{
 				this.label_GuideCurrentNumber.Text = "0000000";
-				RegistryManager.SaveParameter(1, "Software\\Telnobex Manager V4.0", "LastGuideNumber", "0000000");
+				RegistryManager.SaveParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber", "0000000");
 			}
 		}
 
