@@ -82,8 +82,7 @@ namespace CyriVel
                             this.lstvTags.Items[i].SubItems[3].Text = this.lstvTags.Items[i].SubItems[3].Text.Substring(0, 4);
                             this.lstvTags.Items[i].SubItems[3].ForeColor = Color.Black;
 
-                            String strg = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
-                            this.lstvTags.Items[i].SubItems[4].Text = strg;
+                            this.lstvTags.Items[i].SubItems[4].Text = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
                             this.lstvTags.Items[i].SubItems[4].ForeColor = Color.Black;
                         }
                         else
@@ -276,10 +275,7 @@ namespace CyriVel
 
         private void btnErase_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-
-            result = MessageBox.Show(this, msgEraseConfirm, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-            if (result == DialogResult.OK)
+            if (MessageBox.Show(this, msgEraseConfirm, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 SendCommand(asciiDiff);
             }
@@ -462,10 +458,7 @@ namespace CyriVel
 
         private void btnDefaultSettings_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-
-            result = MessageBox.Show(this, msgResetDefault, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-            if (result == DialogResult.OK)
+            if (MessageBox.Show(this, msgResetDefault, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 if (SendCommand(153))
                 {
@@ -1002,8 +995,7 @@ namespace CyriVel
                 SmtpClient client = new SmtpClient();
                 client.Host = "smtp.gmail.com";
                 client.Port = 587;
-                NetworkCredential cred = new NetworkCredential(Mail_name, Mail_pw);
-                client.Credentials = cred;
+                client.Credentials = new NetworkCredential(Mail_name, Mail_pw);
                 client.EnableSsl = true;
                 client.Timeout = 20000;
                 client.Send(mail);
@@ -1118,9 +1110,7 @@ namespace CyriVel
                  HttpWebResponse response = (HttpWebResponse)request1.GetResponse();
                  if (response.ContentLength > 0)
                  {
-                     List<Staff> staffs = new List<Staff>();
-                     staffs = con.ReadObject(response.GetResponseStream()) as List<Staff>;
-                     dataGridView2.DataSource = InsertDataTable(staffs);
+                     dataGridView2.DataSource = InsertDataTable(con.ReadObject(response.GetResponseStream()) as List<Staff>);
                  }
                  response.Close();
              }

@@ -960,14 +960,14 @@ namespace CyriVel
             {
                 case 4: lblNewVersion.Text = "4.13"; lblNewVersion.Visible = true;
                     break;
-                case 5: lblNewVersion.Text = "5." + Convert.ToString(Lastver5.ToString("00")); lblNewVersion.Visible = true;
+                case 5: lblNewVersion.Text = "5." + Lastver5.ToString("00"); lblNewVersion.Visible = true;
                     if (Lastver5 > Vernumber)
                     {
                         newversion = true;
                         msgChanges = msgname5;
                     }
                     break;
-                case 6: lblNewVersion.Text = "6." + Convert.ToString(Lastver6.ToString("00")); lblNewVersion.Visible = true;
+                case 6: lblNewVersion.Text = "6." + Lastver6.ToString("00"); lblNewVersion.Visible = true;
                     if (Lastver6 > Vernumber)
                     {
                         newversion = true;
@@ -975,21 +975,21 @@ namespace CyriVel
                     }
                     break;
                     
-                case 7: lblNewVersion.Text = "7." + Convert.ToString(Lastver7.ToString("00")); lblNewVersion.Visible = true;
+                case 7: lblNewVersion.Text = "7." + Lastver7.ToString("00"); lblNewVersion.Visible = true;
                     if (Lastver7 > Vernumber)
                     {
                         newversion = true;
                         msgChanges = msgname7;
                     }
                     break;
-                case 8: lblNewVersion.Text = "8." + Convert.ToString(Lastver8.ToString("00")); lblNewVersion.Visible = true;
+                case 8: lblNewVersion.Text = "8." + Lastver8.ToString("00"); lblNewVersion.Visible = true;
                     if (Lastver8 > Vernumber)
                     {
                         newversion = true;
                         msgChanges = msgname8;
                     }
                     break;
-                case 9: lblNewVersion.Text = "9." + Convert.ToString(Lastver9.ToString("00")); lblNewVersion.Visible = true;
+                case 9: lblNewVersion.Text = "9." + Lastver9.ToString("00"); lblNewVersion.Visible = true;
                     if (Lastver9 > Vernumber)
                     {
                         newversion = true;
@@ -1043,8 +1043,7 @@ namespace CyriVel
                 {
                     if (msgnamesoft != null) msgnamesoft = msgnamesoft.Replace("\\n", "\n");
 
-                    DialogResult dlgResult = MessageBox.Show(this, msgNewVerMan + "\n"+ msgnamesoft, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (dlgResult == DialogResult.Yes)
+                    if (MessageBox.Show(this, msgNewVerMan + "\n"+ msgnamesoft, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         panel2.Visible = true;
                         panel2.Refresh();

@@ -34,8 +34,7 @@ namespace CyriVel
                 return;
             }
   
-            var result = MessageBox.Show(this,msgBeforeDownload,"",MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
-            if (result == DialogResult.Cancel)
+            if (MessageBox.Show(this,msgBeforeDownload,"",MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
             {
                 return;
             } 
@@ -544,8 +543,7 @@ namespace CyriVel
                     NewMail.CC.Add("support@vendor.example");
                     NewMail.Body = "The Telnobex reader \r\n" + lblReaderName.Text.Substring(base10, 12) + "\r\nhas been upgraded to\r\nV" + lblNewVersion.Text + "\r\nStatus: " + upgradeStatus;
                     SmtpClient Server = new SmtpClient { Host = "smtp.gmail.com", Port = 587 };
-                    NetworkCredential Credential = new NetworkCredential(Mail_name, Mail_pw);
-                    Server.Credentials = Credential;
+                    Server.Credentials = new NetworkCredential(Mail_name, Mail_pw);
                     Server.EnableSsl = true;
                     Server.Timeout = 20000;
                     Server.Send(NewMail);

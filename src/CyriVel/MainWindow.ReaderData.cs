@@ -152,7 +152,7 @@ namespace CyriVel
                         {
                             try
                             {
-                                e = System.Convert.ToString(lstvTags.Items[j].SubItems[vs[i]].Text);
+                                e = lstvTags.Items[j].SubItems[vs[i]].Text;
                             }
                             catch
                             {
@@ -271,7 +271,7 @@ namespace CyriVel
             {
                 kk = 0;
             }
-            readChaine[kk++] = (char)c;
+            readChaine[kk++] = c;
             readChaine[kk] = (char)0;
 
             // A frame that starts with CR, LF or form feed (12) is dropped. c is also cleared, so
@@ -438,7 +438,7 @@ namespace CyriVel
                         // outside Minimum..Maximum.
                         if (Bat >= 840)
                             Bat = 840; if (Bat <= 700) Bat = 700;
-                        progressBar1.Value = (int)Bat;
+                        progressBar1.Value = Bat;
                         break;
 
                     case 0x05:		/* Date-Heure	*/
@@ -555,8 +555,7 @@ namespace CyriVel
                                     lstvTags.Items[i].SubItems[2].Text = lstvTags.Items[i].SubItems[2].Text.Replace("-", "");
                                     lstvTags.Items[i].SubItems[3].Text = lstvTags.Items[i].SubItems[3].Text.Replace(":", "");
                                     lstvTags.Items[i].SubItems[3].Text = lstvTags.Items[i].SubItems[3].Text.Substring(0, 4);
-                                    string reg = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
-                                    lstvTags.Items[i].SubItems[4].Text = reg;
+                                    lstvTags.Items[i].SubItems[4].Text = RegistryManager.LoadStringParameter((int)RegistryManager.RegistryTable.HKEY_CURRENT_USER, configStr.REG_KEY, "LastGuideNumber");
                                 }
 
 
@@ -626,7 +625,7 @@ namespace CyriVel
                         break;
                     case 0x53:		/* Site number		*/
                         // The site text runs from index 3 up to the '\r'.
-                        txtSiteNumber.Text = (strme.Substring(3, strme.IndexOf("\r") - 3)).ToString();
+                        txtSiteNumber.Text = strme.Substring(3, strme.IndexOf("\r") - 3);
                         break;
 
                     case 0x56:		/* Language		*/
@@ -829,8 +828,7 @@ namespace CyriVel
                         break;
 
                     case 0x52:		/* Led brightness */
-                        string brightstring = strme.Substring(3, 2);
-                        brightnessBar.Value = ((int)Convert.ToInt16(brightstring));
+                        brightnessBar.Value = Convert.ToInt16(strme.Substring(3, 2));
                         break;
 
                     // Decimal 145 is service "91" in the frame. It resets the download state and
@@ -1051,8 +1049,7 @@ namespace CyriVel
         /// </summary>
         public void SecondaryThreadFunction()
         {
-            System.Windows.Forms.MethodInvoker addtoform = new System.Windows.Forms.MethodInvoker(AddtoForm);
-            this.Invoke(addtoform);
+            this.Invoke(new System.Windows.Forms.MethodInvoker(AddtoForm));
         }
 
         /// <summary>

@@ -354,8 +354,7 @@ namespace CyriVel
             {
                 // Reads the row from CurrentCell rather than from the event arguments.
                 // Convert.ToString turns an empty (null) cell into "" before upper-casing.
-                string LAbel = Convert.ToString(dgvAnimalID.Rows[dgvAnimalID.CurrentCell.RowIndex].Cells[1].Value).ToUpper();
-                dgvAnimalID.Rows[dgvAnimalID.CurrentCell.RowIndex].Cells[1].Value = LAbel;
+                dgvAnimalID.Rows[dgvAnimalID.CurrentCell.RowIndex].Cells[1].Value = Convert.ToString(dgvAnimalID.Rows[dgvAnimalID.CurrentCell.RowIndex].Cells[1].Value).ToUpper();
 
             }
         }

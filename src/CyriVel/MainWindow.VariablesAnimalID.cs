@@ -27,8 +27,7 @@ namespace CyriVel
 			{
 				// PrimaryRadio is null when no radio is present, so the exception lands in the
 				// catch and the message is shown.
-				string strAdress = BluetoothRadio.PrimaryRadio.LocalAddress.ToString();
-				txtMasterAddress.Text = strAdress;
+				txtMasterAddress.Text = BluetoothRadio.PrimaryRadio.LocalAddress.ToString();
             }
             catch
             {
@@ -884,7 +883,7 @@ namespace CyriVel
                 {
                     string test = Convert.ToString(row.Cells[1].Value);
                     if (test != "")
-                        lstvTags.Columns.Add(Convert.ToString(test), 50);
+                        lstvTags.Columns.Add(test, 50);
                 }
             }
         }
@@ -1206,7 +1205,7 @@ namespace CyriVel
                 case 4:
                     // Percentage of rows acknowledged, e.g. 3 of 12 gives 25.
                     Progdec = (decimal.Divide(oneToSend, maxToSend) *100);
-                    proBarAnimalID.Value = (int)Convert.ToInt16(Progdec);                    
+                    proBarAnimalID.Value = Convert.ToInt16(Progdec);                    
                     StepAniID = 2;
                     break;
 
