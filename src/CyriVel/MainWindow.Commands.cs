@@ -277,7 +277,7 @@ namespace CyriVel
         {
             if (MessageBox.Show(this, msgEraseConfirm, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
-                SendCommand(asciiDiff);
+                SendCommand(48);
             }
         }
 

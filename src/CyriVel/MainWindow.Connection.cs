@@ -361,7 +361,7 @@ namespace CyriVel
                     // so their count is Length minus 10. For example, "COM12 (USB )" has 12
                     // characters and 2 digits. A name that does not parse throws, is caught, and
                     // leaves cNumber[i] at 0.
-                    cNumber[i] = int.Parse(listOfPort[i].Substring(3, listOfPort[i].Length - base10));
+                    cNumber[i] = int.Parse(listOfPort[i].Substring(3, listOfPort[i].Length - 10));
                     PortName[cNumber[i]] = listOfPort[i].Substring(listOfPort[i].Length - 7, 7);
                 }
                 catch (Exception)

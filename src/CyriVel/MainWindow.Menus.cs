@@ -146,7 +146,7 @@ namespace CyriVel
        
         private void toolStripButton10_Click(object sender, EventArgs e)
         {
-            this.Menu_item = base10;
+            this.Menu_item = 10;
             Menu_Format();
         }
 

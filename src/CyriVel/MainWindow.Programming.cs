@@ -541,7 +541,7 @@ namespace CyriVel
                     MailMessage NewMail = new MailMessage("registration@vendor.example", "info@vendor.example");
                     NewMail.Subject = "Telnobex Reader Upgrade";
                     NewMail.CC.Add("support@vendor.example");
-                    NewMail.Body = "The Telnobex reader \r\n" + lblReaderName.Text.Substring(base10, 12) + "\r\nhas been upgraded to\r\nV" + lblNewVersion.Text + "\r\nStatus: " + upgradeStatus;
+                    NewMail.Body = "The Telnobex reader \r\n" + lblReaderName.Text.Substring(10, 12) + "\r\nhas been upgraded to\r\nV" + lblNewVersion.Text + "\r\nStatus: " + upgradeStatus;
                     SmtpClient Server = new SmtpClient { Host = "smtp.gmail.com", Port = 587 };
                     Server.Credentials = new NetworkCredential(Mail_name, Mail_pw);
                     Server.EnableSsl = true;
@@ -555,7 +555,7 @@ namespace CyriVel
         private void addUpgrade2Database()
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(@"http://www.vendor.example/software/UpgradeAdd.php?username=" + userid + "&password=" + password
-            + "&serial=" + lblReaderName.Text.Substring(base10, 12) + "&firmware=" + lblNewVersion.Text + "&result=" + upgradeStatus);
+            + "&serial=" + lblReaderName.Text.Substring(10, 12) + "&firmware=" + lblNewVersion.Text + "&result=" + upgradeStatus);
             request.Timeout = 30000;
             request.Method = "GET";
             try
@@ -571,7 +571,7 @@ namespace CyriVel
         private void updateVersion()
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(@"http://www.vendor.example/software/RegistrationUpdateVersion.php?username=" + userid + "&password=" + password
-            + "&serial=" + lblReaderName.Text.Substring(base10, 12) + "&firmware=VF0" + lblNewVersion.Text + "r");
+            + "&serial=" + lblReaderName.Text.Substring(10, 12) + "&firmware=VF0" + lblNewVersion.Text + "r");
             request.Timeout = 30000;
             request.Method = "GET";
             try

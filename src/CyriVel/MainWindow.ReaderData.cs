@@ -407,13 +407,13 @@ namespace CyriVel
                         {
                             
                             lblReaderName.Text = strme.Substring(3, 22);
-                            lblSerialProg.Text = lblReaderName.Text.Substring(base10, 12); // 1.3a
+                            lblSerialProg.Text = lblReaderName.Text.Substring(10, 12); // 1.3a
 
                             string serial2check = strme.Substring(13, 12);
                             serialnumber = serial2check;
                             if (!CheckIfRegistered(serial2check))
                             {
-                                regtextbox20.Text = lblReaderName.Text.Substring(base10, 12);
+                                regtextbox20.Text = lblReaderName.Text.Substring(10, 12);
                                 regtextBox11.Text=lblReaderFirmware.Text;
 
                             }
@@ -491,9 +491,9 @@ namespace CyriVel
                         {
                            
                                 // V8 decoding is used only for alpha-site readers whose SubVersion
-                                // differs from base10. Every other reader goes through the
+                                // differs from 10. Every other reader goes through the
                                 // fixed-width decoder.
-                                if (AlphaSite && SubVersion != base10) Tag_Decoding_V8(strme);
+                                if (AlphaSite && SubVersion != 10) Tag_Decoding_V8(strme);
                                 else Tag_Decoding_V456(strme);
 
                                 //Ajout d'un caractére à la fin de l'ID
@@ -527,7 +527,7 @@ namespace CyriVel
                         if (modsiraToolStripMenuItem.Checked)
                         {
 
-                            if (AlphaSite && SubVersion != base10) Tag_Decoding_V8(strme);
+                            if (AlphaSite && SubVersion != 10) Tag_Decoding_V8(strme);
                             else Tag_Decoding_V456(strme);
 
 
@@ -1112,12 +1112,12 @@ namespace CyriVel
             {
                 if (strlen >= 57)
                 {
-                    length[4] = base10;   // GUID length
+                    length[4] = 10;   // GUID length
                     length[5] = 6;
                 }
                 else
                 {
-                    length[4] = base10;
+                    length[4] = 10;
                     length[5] = 0;
                 }
             }
@@ -1139,7 +1139,7 @@ namespace CyriVel
 
                 // A 13-character ID gets a dot after its first three characters. Tag_ID keeps this
                 // dotted form, and that is what the wedge types.
-                Tag_ID = Tag_ID.Substring(0, 3) + "." + Tag_ID.Substring(3, base10); }
+                Tag_ID = Tag_ID.Substring(0, 3) + "." + Tag_ID.Substring(3, 10); }
 
             index = index + length[1];
             listItem.SubItems.Add(Tag_ID);
@@ -1148,7 +1148,7 @@ namespace CyriVel
             dateScan = tag.Substring(index, length[2]);
             index = index + length[2];
             //Format V4 et V5
-            listItem.SubItems.Add(dateScan.Substring(base10, 2) + "-" + dateScan.Substring(12, 2) + "-20" + dateScan.Substring(14, 2));
+            listItem.SubItems.Add(dateScan.Substring(10, 2) + "-" + dateScan.Substring(12, 2) + "-20" + dateScan.Substring(14, 2));
             listItem.SubItems.Add(
                 dateScan.Substring(6, 2) + ":" + dateScan.Substring(4, 2) + ":" + dateScan.Substring(2, 2));
 
@@ -1246,7 +1246,7 @@ namespace CyriVel
 
                     case "C": //RTC_NUM
                         string str_date = tab[j, 1];
-                        listItem.SubItems.Add(str_date.Substring(base10, 2) + "-" + str_date.Substring(12, 2) + "-20" + str_date.Substring(14, 2));
+                        listItem.SubItems.Add(str_date.Substring(10, 2) + "-" + str_date.Substring(12, 2) + "-20" + str_date.Substring(14, 2));
                         listItem.SubItems.Add(str_date.Substring(6, 2) + ":" + str_date.Substring(4, 2) + ":" + str_date.Substring(2, 2));
 
                         break;

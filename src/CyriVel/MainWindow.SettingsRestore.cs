@@ -267,8 +267,8 @@ namespace CyriVel
             telnobex.SendText(Convert.ToString('\u001B'));
             telnobex.SendText(Convert.ToString('['));
             telnobex.SendText(Convert.ToString('C'));
-            // Runs base10 + 1 times, because of <=. A negative base10 runs it zero times.
-            for (int iy = 0; iy <= base10; iy++)
+            // Runs 11 times, because of <=.
+            for (int iy = 0; iy <= 10; iy++)
             {
                 telnobex.SendText(Convert.ToString('\u001B'));
                 telnobex.SendText(Convert.ToString('['));
@@ -307,7 +307,7 @@ namespace CyriVel
             telnobex.SendText(Convert.ToString('\u001B'));
             telnobex.SendText(Convert.ToString('['));
             telnobex.SendText(Convert.ToString('C'));
-            for (int iy = 0; iy <= base10; iy++)
+            for (int iy = 0; iy <= 10; iy++)
             {
                 telnobex.SendText(Convert.ToString('\u001B'));
                 telnobex.SendText(Convert.ToString('['));

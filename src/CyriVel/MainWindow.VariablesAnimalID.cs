@@ -265,9 +265,9 @@ namespace CyriVel
 
 				dgvVariables.Rows.Add(new object[] { bol, str[2], str[3], str[4], str[5], str[6], str[7], str[8], str[9] });
 
-				// Once the grid holds base10 rows and the blank new-row line, that line is removed
+				// Once the grid holds 10 rows and the blank new-row line, that line is removed
 				// so no more can be added.
-				if (dgvVariables.RowCount > base10)
+				if (dgvVariables.RowCount > 10)
 				{
 					dgvVariables.AllowUserToAddRows = false;
 				}
@@ -384,7 +384,7 @@ namespace CyriVel
                              MessageBoxIcon.Warning) == DialogResult.OK)
                     {
                         SendCommand(24); //reader command
-								SendCommand(asciiDiff); //std com with reader
+								SendCommand(48); //std com with reader
 								// This blocks the UI thread for one second before ".85" is sent.
 								Thread.Sleep(1000);
                         telnobex.serialPort.Write(".85"); //clear variables 
@@ -788,8 +788,8 @@ namespace CyriVel
 
         private void dgvVariables_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            // Below base10 rows, the blank new-row line comes back.
-            if (dgvVariables.RowCount < base10)
+            // Below 10 rows, the blank new-row line comes back.
+            if (dgvVariables.RowCount < 10)
             {
                 dgvVariables.AllowUserToAddRows = true;
             }
@@ -1033,9 +1033,9 @@ namespace CyriVel
 
         private void dgvVariables_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            // RowCount includes the blank new-row line, so more than base10 means the cap is
+            // RowCount includes the blank new-row line, so more than 10 means the cap is
             // already reached.
-            if (dgvVariables.RowCount > base10) //if included the empty cell as new row
+            if (dgvVariables.RowCount > 10) //if included the empty cell as new row
             {
                 dgvVariables.AllowUserToAddRows = false;
             }
