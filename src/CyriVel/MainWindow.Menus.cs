@@ -725,8 +725,8 @@ namespace CyriVel
         {
             // We need to connect to the website to check if a software upgrade is available
             ErrorVer = false;
-            string msg_4x = "";
-            string msg_5x = "";
+            string msg_En = "";
+            string msg_Fr = "";
             string msg_Sp = "";
             string currenttag = "";
             string softT = "";
@@ -749,8 +749,8 @@ namespace CyriVel
                             {
                                 switch (currenttag)
                                 {
-                                    case "NewsEn": msg_4x = reader.Value; break;
-                                    case "NewsFr": msg_5x = reader.Value; break;
+                                    case "NewsEn": msg_En = reader.Value; break;
+                                    case "NewsFr": msg_Fr = reader.Value; break;
                                     case "NewsSp": msg_Sp = reader.Value; break;
                                     case "softver": softT = reader.Value; Lastsoft = Convert.ToInt16(softT.Substring(2, 1)); break;      //4.11.1
                                     case "filenamesoft": filenamesoft = reader.Value; break;      //Telnobexxxxxxx.exe
@@ -797,8 +797,8 @@ namespace CyriVel
                     //NEWS**********************************
                     switch (Language_selected)
                     {
-                        case 0: if (msg_4x != null) msg_4x = msg_4x.Replace("\\n", "\n");
-                                rtb2.Text = msg_4x; 
+                        case 0: if (msg_En != null) msg_En = msg_En.Replace("\\n", "\n");
+                                rtb2.Text = msg_En; 
                                 msgnamesoft = msgnamesoftEn;
                                 msgname5 = msgname5En;
                                 msgname6 = msgname6En;
@@ -806,8 +806,8 @@ namespace CyriVel
                                 msgname8 = msgname8En;
                                 msgname9 = msgname9En;
                                 break;
-                        case 1: if (msg_5x != null) msg_5x = msg_5x.Replace("\\n", "\n");
-                                rtb2.Text = msg_5x;
+                        case 1: if (msg_Fr != null) msg_Fr = msg_Fr.Replace("\\n", "\n");
+                                rtb2.Text = msg_Fr;
                                 msgnamesoft = msgnamesoftFr;
                                 msgname5 = msgname5Fr;
                                 msgname6 = msgname6Fr;

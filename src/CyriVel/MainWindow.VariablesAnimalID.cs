@@ -1176,10 +1176,10 @@ namespace CyriVel
 
                 case 2: //read dgv
                     string EID;
-                    string ScrollPos;
+                    string AID;
                     EID = Convert.ToString(dgvAnimalID.Rows[oneToSend].Cells[0].Value);
-                    ScrollPos = Convert.ToString(dgvAnimalID.Rows[oneToSend].Cells[1].Value);
-                    telnobex.serialPort.Write("<" + EID + "," + ScrollPos + ">");
+                    AID = Convert.ToString(dgvAnimalID.Rows[oneToSend].Cells[1].Value);
+                    telnobex.serialPort.Write("<" + EID + "," + AID + ">");
 
 
                     oneToSend++;
