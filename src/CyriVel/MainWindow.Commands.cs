@@ -1080,19 +1080,19 @@ namespace CyriVel
         }
 
         //datagridview for the customer table
-         private DataTable InsertDataTable(List<Staff> A)
+         private DataTable InsertDataTable(List<Staff> staffs)
          {
              DataTable dt = new DataTable();
              dt.Columns.Add("Serial");
              dt.Columns.Add("Name");
              dt.Columns.Add("Up");
 
-             for (int g = 0; g >= 0 && g <= A.Count - 1; g++)
+             for (int g = 0; g >= 0 && g <= staffs.Count - 1; g++)
              { 
                 dt.Rows.Add();
-                dt.Rows[g]["Serial"] = A[g].Serial;
-                dt.Rows[g]["Name"] = A[g].Name;
-                dt.Rows[g]["Up"] = A[g].Up;
+                dt.Rows[g]["Serial"] = staffs[g].Serial;
+                dt.Rows[g]["Name"] = staffs[g].Name;
+                dt.Rows[g]["Up"] = staffs[g].Up;
             }
             return dt;
          }

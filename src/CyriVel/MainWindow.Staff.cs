@@ -21,16 +21,16 @@ namespace CyriVel
             /// <summary>
             /// Full constructor
             /// </summary>
-            /// <param name="A">Index</param>
-            /// <param name="B">Serial</param>
-            /// <param name="C">Nmae</param>
-            /// <param name="D">UT name</param>
-            /// <param name="E">email</param>
-            public Staff(String A, String B, String C, String D, String E)
+            /// <param name="index">Index</param>
+            /// <param name="serial">Serial</param>
+            /// <param name="name">Name</param>
+            /// <param name="up">UT name</param>
+            /// <param name="email">email</param>
+            public Staff(String index, String serial, String name, String up, String email)
             {
                 // Arguments are not in field order: the second argument goes to Serial and the
                 // third to Name.
-                Index = A; Name = C; Serial = B; Up = D; Email = E;
+                Index = index; Name = name; Serial = serial; Up = up; Email = email;
             }
             public String Index;
             public String Name;
